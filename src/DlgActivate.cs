@@ -365,9 +365,9 @@ namespace MessageAssist
                 storageItem.Save();
             }
 
-            if (storageItem != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(storageItem); }
-            if (p1 != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(p1); }
-            if (p2 != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(p2); }            
+            if (storageItem != null) { ComHelper.ReleaseComObject(storageItem); }
+            if (p1 != null) { ComHelper.ReleaseComObject(p1); }
+            if (p2 != null) { ComHelper.ReleaseComObject(p2); }            
 
             i = 1;
             return i;
@@ -439,9 +439,9 @@ namespace MessageAssist
                 }
             }
 
-            if (storageItem != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(storageItem); }
-            if (p1 != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(p1); }
-            if (p2 != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(p2); }                                    
+            if (storageItem != null) { ComHelper.ReleaseComObject(storageItem); }
+            if (p1 != null) { ComHelper.ReleaseComObject(p1); }
+            if (p2 != null) { ComHelper.ReleaseComObject(p2); }                                    
         }
 
         private void lnkProxy_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
