@@ -886,6 +886,8 @@ namespace MessageAssist {
                 return;
             }
 
+            MyGeneration.dOOdads.sqlite.BusinessEntity.DefaultConnectionString = "Data Source=" + Path.Combine(this._installdir, "messageassist.db3");
+
             //Logger Init
             this._logger = new EZLogger(Path.Combine(this._installdir, "MessageAssist.log"), true, this.LogLevel);
             if (this._logger != null) {
@@ -901,7 +903,7 @@ namespace MessageAssist {
 
             //Attention!!!! -- DLL Location -- Very Important!!
             string outputpath = System.Reflection.Assembly.GetExecutingAssembly().CodeBase;
-            FileInfo f = new FileInfo(outputpath.Replace("file:///", string.Empty));
+            FileInfo f = new FileInfo(new Uri(outputpath).LocalPath);
             this._dllfolder = f.Directory.FullName;
 
             _replytimer = new System.Windows.Forms.Timer();
@@ -950,11 +952,11 @@ namespace MessageAssist {
                 fd.Name = "MessageAssistArticle";
                 fd.PublishForm(Microsoft.Office.Interop.Outlook.OlFormRegistry.olFolderRegistry, this._articlefolder);
                 p.Close(Microsoft.Office.Interop.Outlook.OlInspectorClose.olDiscard);
-                if (p != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(p); }
+                if (p != null) { ComHelper.ReleaseComObject(p); }
             }
 
-            if (folder != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(folder); }
-            if (dummy != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(dummy); }
+            if (folder != null) { ComHelper.ReleaseComObject(folder); }
+            if (dummy != null) { ComHelper.ReleaseComObject(dummy); }
 
             _folderEvents = new OutlookFolderEvents(this);
             // Folder events are connected only after the article folder is known to exist.
@@ -1003,7 +1005,7 @@ namespace MessageAssist {
                         this._logger.Debug("New Inspector (Mail Not Sent Yet)");
                         this._flagInspectorActivate = true;
                     }
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m);
+                    ComHelper.ReleaseComObject(m);
                 }
 
                 Microsoft.Office.Interop.Outlook.PostItem p = insp.CurrentItem as PostItem;
@@ -1030,7 +1032,7 @@ namespace MessageAssist {
                         }
                         // Remembers the article's EntryID for later use by the article ribbon.
                         _entryid = p.EntryID;
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(p);
+                        ComHelper.ReleaseComObject(p);
                     }
                 }
 
@@ -1160,11 +1162,11 @@ namespace MessageAssist {
                 Microsoft.Office.Interop.Word.Document articleeditor = (Microsoft.Office.Interop.Word.Document)p.GetInspector.WordEditor;
                 articleeditor.Application.Selection.Paste();
 
-                if (p != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(p); }
-                if (m != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m); }
-                if (insp != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(insp); }
-                if (editor != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(editor); }
-                if (articleeditor != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(articleeditor); }
+                if (p != null) { ComHelper.ReleaseComObject(p); }
+                if (m != null) { ComHelper.ReleaseComObject(m); }
+                if (insp != null) { ComHelper.ReleaseComObject(insp); }
+                if (editor != null) { ComHelper.ReleaseComObject(editor); }
+                if (articleeditor != null) { ComHelper.ReleaseComObject(articleeditor); }
             }
             finally { }
         }
@@ -1187,11 +1189,11 @@ namespace MessageAssist {
                 Microsoft.Office.Interop.Word.Document articleeditor = (Microsoft.Office.Interop.Word.Document)p.GetInspector.WordEditor;
                 articleeditor.Application.Selection.Paste();
 
-                if (p != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(p); }
-                if (m != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m); }
-                if (insp != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(insp); }
-                if (editor != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(editor); }
-                if (articleeditor != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(articleeditor); }
+                if (p != null) { ComHelper.ReleaseComObject(p); }
+                if (m != null) { ComHelper.ReleaseComObject(m); }
+                if (insp != null) { ComHelper.ReleaseComObject(insp); }
+                if (editor != null) { ComHelper.ReleaseComObject(editor); }
+                if (articleeditor != null) { ComHelper.ReleaseComObject(articleeditor); }
             }
             finally { }
         }
@@ -1280,8 +1282,8 @@ namespace MessageAssist {
             this._logger.Debug("Article Inserted");
             wordApp.ScreenUpdating = true;
 
-            if (editor != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(editor); }
-            if (wordApp != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp); }
+            if (editor != null) { ComHelper.ReleaseComObject(editor); }
+            if (wordApp != null) { ComHelper.ReleaseComObject(wordApp); }
         }
 
         /// <summary>
@@ -1364,8 +1366,8 @@ namespace MessageAssist {
             _replynames = GetFirstLast(mnew.Recipients[1].Name);
             mnew.Display(true);
 
-            if (m != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m); }
-            if (mnew != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(mnew); }
+            if (m != null) { ComHelper.ReleaseComObject(m); }
+            if (mnew != null) { ComHelper.ReleaseComObject(mnew); }
         }
 
         private void mnuRibbonInsertField_OnCreate(object sender, ADXRibbonCreateMenuEventArgs e) {
@@ -1416,7 +1418,7 @@ namespace MessageAssist {
             if (addr.BccAddress.Length > 0) { m.BCC = addr.BccAddress; }
             m.Recipients.ResolveAll();
 
-            if (m != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m); }
+            if (m != null) { ComHelper.ReleaseComObject(m); }
         }
 
         /// <summary>
@@ -1494,8 +1496,8 @@ namespace MessageAssist {
             }
             mnew.Display(true);
 
-            if (m != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m); }
-            if (mnew != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(mnew); }
+            if (m != null) { ComHelper.ReleaseComObject(m); }
+            if (mnew != null) { ComHelper.ReleaseComObject(mnew); }
         }
 
         /// <summary>
@@ -1568,8 +1570,8 @@ namespace MessageAssist {
             // Switches the new message to HTML format after the article is inserted.
             this.OutlookApp.ActiveInspector().CommandBars.ExecuteMso("MessageFormatHtml");
 
-            if (editor != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(editor); }
-            if (wordApp != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp); }
+            if (editor != null) { ComHelper.ReleaseComObject(editor); }
+            if (wordApp != null) { ComHelper.ReleaseComObject(wordApp); }
         }
 
         /// <summary>
@@ -1607,7 +1609,7 @@ namespace MessageAssist {
             finally {
                 if (p != null) {
                     p.Close(Microsoft.Office.Interop.Outlook.OlInspectorClose.olDiscard);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(p);
+                    ComHelper.ReleaseComObject(p);
                 }
             }
         }
@@ -1723,7 +1725,7 @@ namespace MessageAssist {
             File.Delete(comparchive + "\\archive.zip");
             Directory.Delete(tempfolder, true);
 
-            if (m != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m); }
+            if (m != null) { ComHelper.ReleaseComObject(m); }
         }
 
         //RIBBONS
@@ -1826,8 +1828,8 @@ namespace MessageAssist {
             wordApp.Selection.Text = field;
             wordApp.ScreenUpdating = true;
 
-            if (editor != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(editor); }
-            if (wordApp != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp); }
+            if (editor != null) { ComHelper.ReleaseComObject(editor); }
+            if (wordApp != null) { ComHelper.ReleaseComObject(wordApp); }
         }
 
         /// <summary>
@@ -1886,9 +1888,9 @@ namespace MessageAssist {
                 m.Move(targfolder);
             }
 
-            if (pickfolder != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(pickfolder); }
-            if (targfolder != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(targfolder); }
-            if (m != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m); }
+            if (pickfolder != null) { ComHelper.ReleaseComObject(pickfolder); }
+            if (targfolder != null) { ComHelper.ReleaseComObject(targfolder); }
+            if (m != null) { ComHelper.ReleaseComObject(m); }
         }
 
         /// <summary>
@@ -1961,7 +1963,7 @@ namespace MessageAssist {
             // existing user data is never overwritten.
             if (!File.Exists(initfile)) {
                 string outputpath = System.Reflection.Assembly.GetExecutingAssembly().CodeBase;
-                FileInfo f = new FileInfo(outputpath.Replace("file:///", string.Empty));
+                FileInfo f = new FileInfo(new Uri(outputpath).LocalPath);
                 string dbname = f.Directory.FullName;
                 if (File.Exists(Path.Combine(dbname, "_messageassist.db3"))) {
                     try {
@@ -1985,6 +1987,13 @@ namespace MessageAssist {
             }
 
             return up;
+        }
+
+        /// <summary>
+        /// Replace-all of findText with replaceText over the whole document.
+        /// </summary>
+        private void FindReplace(Word.Document wordDocument, Word.Application wordApp, Object findText, Object replaceText) {
+            this.ReplaceRange(wordDocument.Content, wordDocument, wordApp, findText, replaceText);
         }
 
         /// <summary>
@@ -2060,10 +2069,9 @@ namespace MessageAssist {
             MsgAssistImage r = new MsgAssistImage();
             r.Query.AddOrderBy(MsgAssistImage.ColumnNames.Index, MyGeneration.dOOdads.sqlite.WhereParameter.Dir.ASC);
 
+            _imlImages.Images.Clear();
+            this.rbgInsertImage.Items.Clear();
             if (r.Query.Load()) {
-                _imlImages.Images.Clear();
-                this.rbgInsertImage.Items.Clear();
-
                 if (r.RowCount == 0) { return; }
                 do {
                     this._imlImages.Images.Add(System.Drawing.Image.FromFile(r.ThumbPath));
@@ -2125,8 +2133,8 @@ namespace MessageAssist {
 
             wordApp.ScreenUpdating = true;
 
-            if (editor != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(editor); }
-            if (wordApp != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp); }
+            if (editor != null) { ComHelper.ReleaseComObject(editor); }
+            if (wordApp != null) { ComHelper.ReleaseComObject(wordApp); }
         }
 
         /// <summary>
@@ -2180,8 +2188,8 @@ namespace MessageAssist {
             }
             catch (Exception) { }
 
-            if (att != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(att); }
-            if (m != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m); }
+            if (att != null) { ComHelper.ReleaseComObject(att); }
+            if (m != null) { ComHelper.ReleaseComObject(m); }
         }
 
         private void rbmPhrases_OnCreate(object sender, AddinExpress.MSO.ADXRibbonCreateMenuEventArgs e) {
@@ -2237,8 +2245,8 @@ namespace MessageAssist {
             wordApp.Selection.Text = r.PhraseText;
             wordApp.ScreenUpdating = true;
 
-            if (editor != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(editor); }
-            if (wordApp != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp); }
+            if (editor != null) { ComHelper.ReleaseComObject(editor); }
+            if (wordApp != null) { ComHelper.ReleaseComObject(wordApp); }
         }
 
         private void rbbCompressCompose_OnClick(object sender, IRibbonControl control, bool pressed) {
@@ -2256,7 +2264,7 @@ namespace MessageAssist {
 
         private void btnRibbonForwardSettings_OnClick(object sender, IRibbonControl control, bool pressed) {
             this._forwardaddresses = new AddressWrapper();
-            if (this._reply != null) {
+            if (this._reply != null && this._reply.RowCount > 0 && this._reply.EntryID == this._entryid) {
                 this._forwardaddresses.To = this._reply.ForwardTo;
                 this._forwardaddresses.Cc = this._reply.ForwardCc;
                 this._forwardaddresses.Bcc = this._reply.ForwardBcc;
@@ -2300,8 +2308,8 @@ namespace MessageAssist {
                 names = names.Substring(0, names.Length - 2);
             }
 
-            if (r != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(r); }
-            if (addrentry != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(addrentry); }
+            if (r != null) { ComHelper.ReleaseComObject(r); }
+            if (addrentry != null) { ComHelper.ReleaseComObject(addrentry); }
             return names;
         }
 
@@ -2416,11 +2424,11 @@ namespace MessageAssist {
                 item.Save();
             }
 
-            if (item != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(item); }
-            if (prop1 != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(prop1); }
-            if (prop2 != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(prop2); }
-            if (prop3 != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(prop3); }
-            if (prop4 != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(prop4); }
+            if (item != null) { ComHelper.ReleaseComObject(item); }
+            if (prop1 != null) { ComHelper.ReleaseComObject(prop1); }
+            if (prop2 != null) { ComHelper.ReleaseComObject(prop2); }
+            if (prop3 != null) { ComHelper.ReleaseComObject(prop3); }
+            if (prop4 != null) { ComHelper.ReleaseComObject(prop4); }
 
             return rstatus;
         }
