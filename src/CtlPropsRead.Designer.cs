@@ -102,6 +102,7 @@ namespace MessageAssist
             this.insertToolStripMenuItem.Name = "insertToolStripMenuItem";
             this.insertToolStripMenuItem.Size = new System.Drawing.Size(117, 22);
             this.insertToolStripMenuItem.Text = "Insert";
+            this.insertToolStripMenuItem.Click += new System.EventHandler(this.btnInsert_Click);
             // 
             // mnuReply
             // 
@@ -115,6 +116,7 @@ namespace MessageAssist
             this.forwardToolStripMenuItem.Name = "forwardToolStripMenuItem";
             this.forwardToolStripMenuItem.Size = new System.Drawing.Size(117, 22);
             this.forwardToolStripMenuItem.Text = "Forward";
+            this.forwardToolStripMenuItem.Click += new System.EventHandler(this.btnForward_Click);
             // 
             // mnuView
             // 

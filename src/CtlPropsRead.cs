@@ -403,7 +403,7 @@ namespace MessageAssist
                 // The COM reference is released in finally so it is freed on every path, including
                 // the early return and the error path.
                 if (pi != null)
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(pi);
+                    ComHelper.ReleaseComObject(pi);
             }
         }
 
@@ -585,22 +585,52 @@ namespace MessageAssist
 
         private void mnuView_Click(object sender, EventArgs e)
         {
-
+            btnView_Click(sender, e);
         }
 
         private void mnuReply_Click(object sender, EventArgs e)
         {
-
+            ExecuteReply();
         }
 
+        /// <summary>
+        /// Deletes the selected item of the current type (for articles, its row), then reloads the
+        /// list.
+        /// </summary>
         private void mnuDelete_Click(object sender, EventArgs e)
         {
-
+            if (lstItems.SelectedItems.Count == 0)
+                return;
+            long id = (long)lstItems.SelectedItems[0].Tag;
+            switch (_currentAsset)
+            {
+                case AssetTypes.assetAddress:
+                    DlgMain.DeleteItem(_addin, DlgMain.TYPE_ADDRESSES, id);
+                    break;
+                case AssetTypes.assetFile:
+                    DlgMain.DeleteItem(_addin, DlgMain.TYPE_FILES, id);
+                    break;
+                case AssetTypes.assetImage:
+                    DlgMain.DeleteItem(_addin, DlgMain.TYPE_IMAGES, id);
+                    break;
+                case AssetTypes.assetPhrase:
+                    DlgMain.DeleteItem(_addin, DlgMain.TYPE_PHRASES, id);
+                    break;
+                default:
+                    MsgAssistReply reply = new MsgAssistReply();
+                    if (reply.LoadByPrimaryKey(id))
+                    {
+                        reply.MarkAsDeleted();
+                        reply.Save();
+                    }
+                    break;
+            }
+            cmbType_SelectedIndexChanged(sender, e);
         }
 
         private void btnForward_Click(object sender, EventArgs e)
         {
-
+            ExecuteForward();
         }
 
         private void ExecuteForward()
@@ -681,7 +711,7 @@ namespace MessageAssist
             mailItem.Recipients.ResolveAll();
 
             if(mailItem != null)
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(mailItem);
+                ComHelper.ReleaseComObject(mailItem);
         }
 
         private void InsertPhrase()
@@ -726,9 +756,9 @@ namespace MessageAssist
             wApp.Selection.Text = address.PhraseText;
             wApp.ScreenUpdating = true;
             if (doc != null)
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(doc);
+                ComHelper.ReleaseComObject(doc);
             if (wApp != null)
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(wApp);
+                ComHelper.ReleaseComObject(wApp);
         }
 
         private void AttachFile()
@@ -769,9 +799,9 @@ namespace MessageAssist
             {
             }
             if (ats != null)
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(ats);
+                ComHelper.ReleaseComObject(ats);
             if (mailItem != null)
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(mailItem);
+                ComHelper.ReleaseComObject(mailItem);
         }
 
         private void InsertImage()
@@ -817,9 +847,9 @@ namespace MessageAssist
             wApp.Selection.InlineShapes.AddPicture(filename, ref nullobj, ref nullobj, ref nullobj);
             wApp.ScreenUpdating = true;
             if (doc != null)
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(doc);
+                ComHelper.ReleaseComObject(doc);
             if (wApp != null)
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(wApp);
+                ComHelper.ReleaseComObject(wApp);
         }
 
         private void lnkShowAll_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
