@@ -202,10 +202,9 @@ namespace MessageAssist
             reply.Where.UseForReplies.Value = true;
             reply.Where.UseForReplies.Conjuction = WhereParameter.Conj.And;
             reply.Query.Load();
-            // When nothing matches, the list is not cleared, so the previous results stay visible.
+            lstItems.Items.Clear();
             if (reply.RowCount > 0)
             {
-                lstItems.Items.Clear();
                 do
                 {
                     lvi = new ListViewItem(new String[] { reply.ReplyName }, 0);
@@ -225,9 +224,9 @@ namespace MessageAssist
             reply.Where.UseForForwards.Value = true;
             reply.Where.UseForForwards.Conjuction = WhereParameter.Conj.And;
             reply.Query.Load();
+            lstItems.Items.Clear();
             if (reply.RowCount > 0)
             {
-                lstItems.Items.Clear();
                 do
                 {
                     lvi = new ListViewItem(new String[] { reply.ReplyName }, 0);
@@ -247,9 +246,9 @@ namespace MessageAssist
             reply.Where.UseForCompose.Value = true;
             reply.Where.UseForCompose.Conjuction = WhereParameter.Conj.And;
             reply.Query.Load();
+            lstItems.Items.Clear();
             if (reply.RowCount > 0)
             {
-                lstItems.Items.Clear();
                 do
                 {
                     lvi = new ListViewItem(new String[] { reply.ReplyName }, 0);
@@ -267,9 +266,9 @@ namespace MessageAssist
             ph.Where.PhraseName.Value = "%" + txtFind.Text + "%";
             ph.Where.PhraseName.Operator = WhereParameter.Operand.Like;
             ph.Query.Load();
+            lstItems.Items.Clear();
             if (ph.RowCount > 0)
             {
-                lstItems.Items.Clear();
                 do
                 {
                     lvi = new ListViewItem(new String[] { ph.PhraseName }, 0);
@@ -287,9 +286,9 @@ namespace MessageAssist
             fl.Where.FileName.Value = "%" + txtFind.Text + "%";
             fl.Where.FileName.Operator = WhereParameter.Operand.Like;
             fl.Query.Load();
+            lstItems.Items.Clear();
             if (fl.RowCount > 0)
             {
-                lstItems.Items.Clear();
                 // The icon lists are emptied first so the icon indexes handed out by AddFileIcon
                 // start again at zero and stay in line with the items added below.
                 _iconListManager.ClearLists();
@@ -310,9 +309,9 @@ namespace MessageAssist
             address.Where.AddressName.Value = "%" + txtFind.Text + "%";
             address.Where.AddressName.Operator = WhereParameter.Operand.Like;
             address.Query.Load();
+            lstItems.Items.Clear();
             if (address.RowCount > 0)
             {
-                lstItems.Items.Clear();
                 do
                 {
                     lvi = new ListViewItem(new String[] { address.AddressName }, 0);
@@ -330,9 +329,9 @@ namespace MessageAssist
             image.Where.ImageName.Value = "%" + txtFind.Text + "%";
             image.Where.ImageName.Operator = WhereParameter.Operand.Like;
             image.Query.Load();
+            lstItems.Items.Clear();
             if (image.RowCount > 0)
             {
-                lstItems.Items.Clear();
                 // Image results need LargeIcon view with the thumbnail list, because their image
                 // index points into _imlImages and not into the small icon list.
                 lstItems.View = View.LargeIcon;

@@ -244,7 +244,7 @@ namespace AddinExpress.MSO
         public ADXRibbonButton(IContainer container) : base(container) { }
 
         public bool ToggleButton { get; set; }
-        public new int Tag { get; set; }
+        public int Tag { get; set; }
         public event ADXRibbonOnAction_EventHandler OnClick;
 
         public void Click(IRibbonControl control)

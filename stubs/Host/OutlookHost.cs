@@ -404,7 +404,7 @@ namespace OutlookHost
         private void Describe(Control top)
         {
             FieldInfo msg = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            Print("window: " + top.Text + (msg == null ? "" : " | " + msg.GetValue(top)));
+            Print("window: " + (top is Form ? top.Text : "task pane" + (top.Visible ? "" : " (hidden)")) + (msg == null ? "" : " | " + msg.GetValue(top)));
             foreach (Control c in All(top).Where(x => x.Visible))
             {
                 string[] items = ListItems(c);
