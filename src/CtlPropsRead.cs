@@ -360,7 +360,7 @@ namespace MessageAssist
                 case AssetTypes.assetArticleCompose:
                 case AssetTypes.assetArticleReply:
                 case AssetTypes.assetArticleForward:
-                    viewArticle(id);
+                    viewArticle(_addin, id);
                     break;
                 case AssetTypes.assetFile:
                     viewFile(id);
@@ -378,16 +378,19 @@ namespace MessageAssist
 
         }
 
-        private void viewArticle(long id)
+        /// <summary>
+        /// Makes the article the active reply and opens it; the main window's Edit does the same.
+        /// </summary>
+        internal static void viewArticle(AddinModule addin, long id)
         {
-            _addin.ActiveReply = new MsgAssistReply();
-            _addin.ActiveReply.LoadByPrimaryKey(id);
+            addin.ActiveReply = new MsgAssistReply();
+            addin.ActiveReply.LoadByPrimaryKey(id);
             Outlook.PostItem pi = null;
             try
             {
                 // The stored EntryID and StoreID locate the saved article in the MAPI store.
                 // Display(true) is modal and blocks until the article window closes.
-                pi = (Outlook.PostItem)_addin.OutlookApp.GetNamespace("MAPI").GetItemFromID(_addin.ActiveReply.EntryID, _addin.ActiveReply.StoreID);
+                pi = (Outlook.PostItem)addin.OutlookApp.GetNamespace("MAPI").GetItemFromID(addin.ActiveReply.EntryID, addin.ActiveReply.StoreID);
                 if (pi == null)
                     return;
                 pi.Display(true);
@@ -395,7 +398,7 @@ namespace MessageAssist
             catch (Exception ex)
             {
                 MessageBox.Show("Message Assist cannot open the article.", "Message Assist: Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                _addin.Logger.Error("Error opening article: " + ex.Message);
+                addin.Logger.Error("Error opening article: " + ex.Message);
             }
             finally
             {

@@ -36,25 +36,26 @@ namespace MessageAssist
 
         private void btnTo_Click(object sender, EventArgs e)
         {
-            appendContacts(txtTo);
+            AppendContacts(_addin, txtTo);
         }
 
         private void btnCc_Click(object sender, EventArgs e)
         {
-            appendContacts(txtCc);
+            AppendContacts(_addin, txtCc);
         }
 
         private void btnBcc_Click(object sender, EventArgs e)
         {
-            appendContacts(txtBcc);
+            AppendContacts(_addin, txtBcc);
         }
 
         /// <summary>
-        /// Adds the names picked in Outlook's Select Names dialog after those already in the box.
+        /// Adds the names picked in Outlook's Select Names dialog after those already in the box. Set
+        /// Addresses uses it too.
         /// </summary>
-        private void appendContacts(TextBox box)
+        internal static void AppendContacts(AddinModule addin, TextBox box)
         {
-            string names = _addin.SelectContact();
+            string names = addin.SelectContact();
             if (names.Length == 0)
                 return;
             box.Text = box.Text.Trim().Length > 0 ? box.Text.Trim() + "; " + names : names;

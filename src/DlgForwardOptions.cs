@@ -28,28 +28,17 @@ namespace MessageAssist
 
         private void btnTo_Click(object sender, EventArgs e)
         {
-            appendContacts(txtTo);
+            DlgAddresses.AppendContacts(_addin, txtTo);
         }
 
         private void btnCc_Click(object sender, EventArgs e)
         {
-            appendContacts(txtCc);
+            DlgAddresses.AppendContacts(_addin, txtCc);
         }
 
         private void btnBcc_Click(object sender, EventArgs e)
         {
-            appendContacts(txtBcc);
-        }
-
-        /// <summary>
-        /// Adds the names picked in Outlook's Select Names dialog after those already in the box.
-        /// </summary>
-        private void appendContacts(TextBox box)
-        {
-            string names = _addin.SelectContact();
-            if (names.Length == 0)
-                return;
-            box.Text = box.Text.Trim().Length > 0 ? box.Text.Trim() + "; " + names : names;
+            DlgAddresses.AppendContacts(_addin, txtBcc);
         }
 
         private void btnOK_Click(object sender, EventArgs e)

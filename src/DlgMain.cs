@@ -163,7 +163,7 @@ namespace MessageAssist
             switch (cmbType.SelectedIndex)
             {
                 case TYPE_ARTICLES:
-                    editArticle(id);
+                    CtlPropsRead.viewArticle(_addin, id);
                     break;
                 case TYPE_ADDRESSES:
                     editAddresses(id);
@@ -247,30 +247,6 @@ namespace MessageAssist
             {
                 MessageBox.Show("Message Assist cannot create the article.", "Message Assist: Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 _addin.Logger.Error("Error creating article: " + ex.Message);
-            }
-            finally
-            {
-                if (pi != null)
-                    ComHelper.ReleaseComObject(pi);
-            }
-        }
-
-        private void editArticle(long id)
-        {
-            _addin.ActiveReply = new MsgAssistReply();
-            _addin.ActiveReply.LoadByPrimaryKey(id);
-            Outlook.PostItem pi = null;
-            try
-            {
-                pi = (Outlook.PostItem)_addin.OutlookApp.GetNamespace("MAPI").GetItemFromID(_addin.ActiveReply.EntryID, _addin.ActiveReply.StoreID);
-                if (pi == null)
-                    return;
-                pi.Display(false);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Message Assist cannot open the article.", "Message Assist: Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                _addin.Logger.Error("Error opening article: " + ex.Message);
             }
             finally
             {

@@ -9,7 +9,6 @@ namespace MessageAssist
     /// </summary>
     public partial class DlgPhrase : Form
     {
-        private AddinModule _addin;
         private long _id;
 
         public DlgPhrase()
@@ -19,7 +18,6 @@ namespace MessageAssist
 
         public DlgPhrase(AddinModule module, long id) : this()
         {
-            _addin = module;
             _id = id;
             if (_id == 0)
                 return;

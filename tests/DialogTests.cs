@@ -14,6 +14,18 @@ namespace MessageAssist.Tests
         }
 
         [Fact]
+        public void ArticleIsMadeOpenedAndDeletedFromTheMainWindow()
+        {
+            Run("click Message Assist", "do New", "set Subject Thanks", "save", "close");
+            Assert.Contains("{Thanks}", WaitFor("form", "{Thanks}"));
+            Run("do lstItems Thanks", "do Edit");
+            Assert.Equal("Thanks", Item.Subject);
+            Run("close", "do lstItems Thanks", "do Delete");
+            Assert.Equal(0, Reply("Thanks").RowCount);
+            Assert.Contains("(no items)", Run("items Message Assist"));
+        }
+
+        [Fact]
         public void AddressSetIsAddedUsedAndDeleted()
         {
             Run("click Message Assist", "do cmbType Addresses", "do New", "do txtName Team", "do txtTo a@example.com",
