@@ -23,7 +23,7 @@ namespace OutlookHost
         private readonly StringBuilder _out = new StringBuilder();
         private readonly TextWriter _echo;
         private readonly string _addinFile;
-        private string _version;
+        private readonly string _version;
 
         public readonly OutlookStore Store = new OutlookStore();
         public Application App { get; private set; }
