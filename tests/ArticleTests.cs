@@ -55,6 +55,7 @@ namespace MessageAssist.Tests
             Run("open 1 Message Assist");
             Item.Attachments.Add(TempFile("terms.txt", "terms"), OlAttachmentType.olByValue, 1, "terms.txt");
             Run("close", "click Reply > Thanks");
+            WaitFor("show", "format: olFormatHTML");
             Assert.Equal("RE: Hello", Mail.Subject);
             Assert.Equal("John Smith <john@example.com>", Mail.To);
             Assert.StartsWith("Dear John Smith (John Smith),", Mail.Body);
@@ -79,6 +80,7 @@ namespace MessageAssist.Tests
             Run("click New from Message", "set Subject Pass on", "select all", "type Hi [First],", "click Use for Forwards",
                 "click One-Click Action", "click Set Addresses", "do txtTo Boss <boss@example.com>", "do OK", "save", "close");
             Run("click Forward > Pass on");
+            WaitFor("show", "format: olFormatHTML");
             Assert.Equal("FW: Hello", Mail.Subject);
             Assert.Equal("Boss <boss@example.com>", Mail.To);
             Assert.StartsWith("Hi Boss,", Mail.Body);

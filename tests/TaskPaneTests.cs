@@ -28,8 +28,10 @@ namespace MessageAssist.Tests
         {
             ReadPane();
             Run("do lstItems Thanks", "do btnReply");
+            WaitFor("show", "format: olFormatHTML");
             Assert.StartsWith("Dear John,", Mail.Body);
             Run("close", "click Assist Me", "do cmbType Forward Articles", "do lstItems Pass on", "do btnForward");
+            WaitFor("show", "format: olFormatHTML");
             Assert.Equal("boss@example.com", Mail.To);
             Assert.StartsWith("FYI boss@example.com", Mail.Body);
             Run("close", "click Assist Me", "do cmbType Forward Articles", "dbl lstItems Pass on");
