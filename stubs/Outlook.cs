@@ -159,7 +159,6 @@ namespace Microsoft.Office.Interop.Outlook
         private readonly List<Inspector> _list;
         internal Inspectors(List<Inspector> list) { _list = new List<Inspector>(list); }
         public int Count { get { return _list.Count; } }
-        public Inspector this[int index] { get { return _list[index - 1]; } }
         public IEnumerator GetEnumerator() { return _list.GetEnumerator(); }
     }
 
@@ -290,7 +289,7 @@ namespace Microsoft.Office.Interop.Outlook
         {
             get
             {
-                MAPIFolder f = index is int ? _list.ElementAtOrDefault((int)index - 1) : Find((string)index);
+                MAPIFolder f = Find((string)index);
                 if (f == null)
                     throw new COMException("The attempted operation failed. An object could not be found.");
                 return f;
