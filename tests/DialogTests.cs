@@ -1,6 +1,8 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace MessageAssist.Tests
@@ -92,6 +94,10 @@ namespace MessageAssist.Tests
             Assert.Contains("Auto-Mate: Warning", WaitFor("form", "Auto-Mate"));
             Run("do OK", "do lnkProxy", "do txtHost proxy.example.com", "do txtPort 8080", "do OK", "do lnkProxy");
             Assert.Contains("txtHost (TextBox): proxy.example.com", Run("form", "do Cancel"));
+            Thread.Sleep(500);
+            Task<string> cancel = Task.Run(() => Run("do Cancel", "form"));
+            Assert.True(cancel.Wait(20000), "Cancel after typing a key did not return");
+            Assert.Contains("window: Message Assist", cancel.Result);
             Assert.Equal(AddinModule.AddinLicenseStatus.licTrial, ((AddinModule)Host.Module).LicStatus);
         }
     }

@@ -54,7 +54,7 @@ namespace OutlookHost
                 _running.Push(OpenForms());
                 try { Execute(line.Trim()); }
                 catch (System.Exception ex) { Print("error: " + (ex.InnerException ?? ex).Message); }
-                finally { _running.Pop(); done = true; }
+                finally { _running.Pop(); done = true; Wake(); }
             });
             Settle(() => started);
             if (!done)
@@ -76,6 +76,17 @@ namespace OutlookHost
                 Thread.Sleep(10);
             while (!(bool)_ui.Invoke((Func<bool>)(() => ready() && (_running.Count == 0 || OpenForms().Any(f => f.Modal && f.Visible
                 && f.DialogResult == DialogResult.None && !_running.Peek().Contains(f))))));
+        }
+
+        /// <summary>
+        /// Mono runs a BeginInvoke inside the message wait without returning to the modal loop, so a
+        /// dialog hidden by the command would wait for the next message; a one-shot timer sends it one.
+        /// </summary>
+        private static void Wake()
+        {
+            System.Windows.Forms.Timer wake = new System.Windows.Forms.Timer { Interval = 1 };
+            wake.Tick += (s, e) => wake.Dispose();
+            wake.Start();
         }
 
         private static Form[] OpenForms() { return System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray(); }
