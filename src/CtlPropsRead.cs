@@ -117,12 +117,15 @@ namespace MessageAssist
                 cmbType.Items.Add("Images");
                 btnReply.Visible = false;
                 btnForward.Visible = false;
+                mnuReply.Visible = false;
+                forwardToolStripMenuItem.Visible = false;
             }
             else if (_inspectorType == InspectorTypes.inspRead)
             {
                 cmbType.Items.Add("Reply Articles");
                 cmbType.Items.Add("Forward Articles");
                 btnInsert.Visible = false;
+                insertToolStripMenuItem.Visible = false;
             }
             // Setting the index raises SelectedIndexChanged, which fills the list for the first
             // category. That happens before the thumbnails below are loaded, which is only
@@ -596,8 +599,8 @@ namespace MessageAssist
         }
 
         /// <summary>
-        /// Deletes the selected item of the current type (for articles, its row), then reloads the
-        /// list.
+        /// Deletes the selected item of the current type as the main window's Delete does, then
+        /// reloads the list.
         /// </summary>
         private void mnuDelete_Click(object sender, EventArgs e)
         {
@@ -619,12 +622,7 @@ namespace MessageAssist
                     DlgMain.DeleteItem(_addin, DlgMain.TYPE_PHRASES, id);
                     break;
                 default:
-                    MsgAssistReply reply = new MsgAssistReply();
-                    if (reply.LoadByPrimaryKey(id))
-                    {
-                        reply.MarkAsDeleted();
-                        reply.Save();
-                    }
+                    DlgMain.DeleteItem(_addin, DlgMain.TYPE_ARTICLES, id);
                     break;
             }
             cmbType_SelectedIndexChanged(sender, e);

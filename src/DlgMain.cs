@@ -179,21 +179,21 @@ namespace MessageAssist
             long id = selectedID();
             if (id == 0)
                 return;
-            if (cmbType.SelectedIndex == TYPE_ARTICLES)
-                deleteArticle(id);
-            else
-                DeleteItem(_addin, cmbType.SelectedIndex, id);
+            DeleteItem(_addin, cmbType.SelectedIndex, id);
             loadList();
         }
 
         /// <summary>
-        /// Deletes an address, file, image or phrase row with the files it keeps. The task pane's
-        /// Delete uses it too.
+        /// Deletes an article (its item; the folder's ItemRemove then drops its row), or an address,
+        /// file, image or phrase row with the files it keeps. The task pane's Delete uses it too.
         /// </summary>
         internal static void DeleteItem(AddinModule addin, int type, long id)
         {
             switch (type)
             {
+                case TYPE_ARTICLES:
+                    deleteArticle(addin, id);
+                    break;
                 case TYPE_ADDRESSES:
                     MsgAssistAddress address = new MsgAssistAddress();
                     if (address.LoadByPrimaryKey(id))
@@ -259,7 +259,7 @@ namespace MessageAssist
         /// Deletes the article from the folder only; the folder's ItemRemove event
         /// (OutlookFolderEvents) deletes its row and cached file.
         /// </summary>
-        private void deleteArticle(long id)
+        private static void deleteArticle(AddinModule addin, long id)
         {
             MsgAssistReply reply = new MsgAssistReply();
             if (!reply.LoadByPrimaryKey(id))
@@ -267,14 +267,14 @@ namespace MessageAssist
             Outlook.PostItem pi = null;
             try
             {
-                pi = (Outlook.PostItem)_addin.OutlookApp.GetNamespace("MAPI").GetItemFromID(reply.EntryID, reply.StoreID);
+                pi = (Outlook.PostItem)addin.OutlookApp.GetNamespace("MAPI").GetItemFromID(reply.EntryID, reply.StoreID);
                 if (pi != null)
                     pi.Delete();
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Message Assist cannot delete the article.", "Message Assist: Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                _addin.Logger.Error("Error deleting article: " + ex.Message);
+                addin.Logger.Error("Error deleting article: " + ex.Message);
             }
             finally
             {

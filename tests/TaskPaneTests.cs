@@ -1,3 +1,4 @@
+using System.IO;
 using Xunit;
 
 namespace MessageAssist.Tests
@@ -49,11 +50,17 @@ namespace MessageAssist.Tests
         }
 
         [Fact]
-        public void ContextMenuDeleteRemovesTheRow()
+        public void ContextMenuOffersNoInsertAndDeleteRemovesTheArticle()
         {
             ReadPane();
-            Assert.Contains("lstItems (ListView):  {}", Run("do lstItems Thanks", "do Delete", "form"));
+            string file = Reply("Thanks").FilePath;
+            string pane = Run("do lstItems Thanks", "do Delete", "form");
+            Assert.Contains("lstItems (ListView):  {}", pane);
+            Assert.Contains("menu mnuReply", pane);
+            Assert.DoesNotContain("menu insertToolStripMenuItem", pane);
             Assert.Equal(0, Reply("Thanks").RowCount);
+            Assert.False(File.Exists(file));
+            Assert.DoesNotContain("Thanks", Run("items Message Assist"));
         }
 
         [Fact]
@@ -66,7 +73,10 @@ namespace MessageAssist.Tests
             Run("close", "click Message Assist", "do cmbType Images", "do New", "do ComboBox " + image, "do Open", "do cmbType Addresses", "do New", "do txtName Team", "do txtTo a@example.com", "do OK",
                 "do cmbType Phrases", "do New", "do txtName Bye", "do txtText Bye.", "do OK",
                 "do cmbType Files", "do New", "do ComboBox " + TempFile("report.txt", "figures"), "do Open", "do Close");
-            Run("compose", "click Assist Me", "do lstItems Intro", "do Insert");
+            string pane = Run("compose", "click Assist Me", "form");
+            Assert.DoesNotContain("menu mnuReply", pane);
+            Assert.DoesNotContain("menu forwardToolStripMenuItem", pane);
+            Run("do lstItems Intro", "do Insert");
             Assert.Equal("Hello [First]", Mail.Body);
             Run("do cmbType Addresses", "dbl lstItems Team", "do cmbType Phrases", "do lstItems Bye", "do Insert", "do cmbType Files", "do lstItems report.txt", "do Insert");
             Assert.Equal("a@example.com", Mail.To);

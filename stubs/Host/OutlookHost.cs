@@ -398,7 +398,7 @@ namespace OutlookHost
 
         private static IEnumerable<ToolStripItem> MenuItems(Control top)
         {
-            return new[] { top }.Concat(All(top)).Where(c => c.ContextMenuStrip != null).SelectMany(c => c.ContextMenuStrip.Items.Cast<ToolStripItem>());
+            return new[] { top }.Concat(All(top)).Where(c => c.ContextMenuStrip != null).SelectMany(c => c.ContextMenuStrip.Items.Cast<ToolStripItem>()).Where(t => t.Available);
         }
 
         private static string[] ListItems(Control c)
