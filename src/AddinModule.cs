@@ -1016,17 +1016,13 @@ namespace MessageAssist {
                         // used for forwards.
                         if (p.EntryID != null) {
                             //Setup Reply and One-Click (Article-Only)
-                            if (ActiveReply != null) {
-                                if (ActiveReply.UseForForwards) {
-                                    this.btnRibbonForwardSelect.Pressed = true;
-                                    this.btnRibbonForwardSettings.Enabled = true;
-                                }
-                                if (ActiveReply.UseForReplies) {
-                                    this.btnRibbonReplySelect.Pressed = true;
-                                }
-                                if (ActiveReply.UseForCompose) {
-                                    this.btnRibbonComposeSelect.Pressed = true;
-                                }
+                            MsgAssistReply r = new MsgAssistReply();
+                            if (r.LoadByEntryID(p.EntryID)) {
+                                ActiveReply = r;
+                                this.btnRibbonForwardSelect.Pressed = ActiveReply.UseForForwards;
+                                this.btnRibbonForwardSettings.Enabled = ActiveReply.UseForForwards;
+                                this.btnRibbonReplySelect.Pressed = ActiveReply.UseForReplies;
+                                this.btnRibbonComposeSelect.Pressed = ActiveReply.UseForCompose;
                                 this.chkRibbonQuickMenu.Pressed = ActiveReply.QuickMenu;
                             }
                         }
@@ -1079,7 +1075,7 @@ namespace MessageAssist {
                         this.btnRibbonComposeSelect.Enabled = !revisemode;
                         this.btnRibbonReplySelect.Enabled = !revisemode;
                         this.btnRibbonForwardSelect.Enabled = !revisemode;
-                        this.btnRibbonForwardSettings.Enabled = !revisemode;
+                        this.btnRibbonForwardSettings.Enabled = !revisemode && this.btnRibbonForwardSelect.Pressed;
                         this.chkRibbonQuickMenu.Enabled = !revisemode;
                         this.mnuRibbonInsertField.Enabled = !revisemode;
                     }
@@ -1114,6 +1110,8 @@ namespace MessageAssist {
                     this.btnRibbonReplySelect.Pressed = false;
                     this.chkRibbonQuickMenu.Pressed = false;
                     this.btnRibbonForwardSettings.Enabled = false;
+                    // Addresses from Set Addresses that were not saved stay with this window.
+                    this._forwardaddresses = null;
                 }
             }
         }
@@ -1905,7 +1903,7 @@ namespace MessageAssist {
         }
 
         private void ServiceUITimer(object sender, EventArgs e) {
-            _uitimer.Enabled = false;
+            ((System.Windows.Forms.Timer)sender).Enabled = false;
 
             // Nothing to refresh when the main dialog is closed or hidden.
             if (_dlgMain == null ||

@@ -6,6 +6,16 @@ namespace MessageAssist
 {
 	public class MsgAssistReply: _MsgAssistReply
 	{
+		/// <summary>
+		/// Loads the row of the article with this EntryID.
+		/// </summary>
+		public bool LoadByEntryID(string entryID)
+		{
+			this.Where.EntryID.Value = entryID;
+			this.Where.EntryID.Operator = MyGeneration.dOOdads.sqlite.WhereParameter.Operand.Equal;
+			return this.Query.Load();
+		}
+
 		public void CloneCurrentRow()
 		{
 			// Adds a new row holding the current row's values, so the table then has two rows with

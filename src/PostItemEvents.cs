@@ -2,7 +2,6 @@ namespace MessageAssist {
     using System.IO;
     using AddinExpress.MSO;
     using Microsoft.Office.Interop.Outlook;
-    using MyGeneration.dOOdads.sqlite;
 
     /// <summary>
     /// Events of the article in the active inspector. After the article is saved (so its EntryID is
@@ -27,9 +26,7 @@ namespace MessageAssist {
 
             // The row is found by the article's EntryID; a new article gets a new row.
             MsgAssistReply r = new MsgAssistReply();
-            r.Where.EntryID.Value = p.EntryID;
-            r.Where.EntryID.Operator = WhereParameter.Operand.Equal;
-            if (!r.Query.Load()) {
+            if (!r.LoadByEntryID(p.EntryID)) {
                 r.AddNew();
                 r.ResetColumns();
             }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Microsoft.Office.Interop.Outlook;
 using Xunit;
 
@@ -45,6 +46,41 @@ namespace MessageAssist.Tests
             Assert.Equal("Dear [First]", File.ReadAllText(r.FilePath));
             Assert.Equal(Host.App.Session.GetItemFromID(r.EntryID, r.StoreID), Host.Store.FindFolder("Message Assist", false).Items[1]);
             Assert.Contains("{Thanks}", WaitFor("form", "{Thanks}"));
+        }
+
+        private string[] PressedAfter(params string[] lines)
+        {
+            string output = Run(lines);
+            Assert.DoesNotContain("error", output);
+            return output.Split('\n').Where(l => l.Contains("(pressed)")).Select(l => l.Trim()).ToArray();
+        }
+
+        [Fact]
+        public void ReopenedArticleShowsAndKeepsOnlyItsStoredSettings()
+        {
+            OpenMail();
+            SaveArticle("A", "Hi", "click Use for Replies", "click Use for Forwards", "click One-Click Action",
+                "click Set Addresses", "do txtTo boss@example.com", "do OK");
+            SaveArticle("B", "Thanks", "click Use For Composing", "click Use for Replies");
+            Run("restart");
+            Assert.Equal(new[] { "Use for Forwards [Button] (disabled) (pressed)", "One-Click Action [CheckBox] (disabled) (pressed)" },
+                PressedAfter("open 1 Message Assist", "ribbon"));
+            Assert.Contains("Set Addresses [Button]\n", Run("click Revise Contents", "ribbon"));
+            Run("save", "close");
+            MsgAssistReply a = Reply("A");
+            Assert.Equal(new[] { false, false, true, true }, new[] { a.UseForCompose, a.UseForReplies, a.UseForForwards, a.QuickMenu });
+            Assert.Equal("boss@example.com", a.ForwardTo);
+            Assert.Equal(new[] { "Use for Replies [Button] (disabled) (pressed)" }, PressedAfter("open 2 Message Assist", "ribbon"));
+            Assert.Contains("Set Addresses [Button] (disabled)", Run("click Revise Contents", "ribbon"));
+        }
+
+        [Fact]
+        public void SetAddressesOfAnUnsavedArticleAreDropped()
+        {
+            OpenMail();
+            Run("click New from Message", "set Subject C", "click Use for Forwards", "click Set Addresses", "do txtTo leak@example.com", "do OK", "close");
+            SaveArticle("D", "Hi");
+            Assert.Equal("", Reply("D").ForwardTo);
         }
 
         [Fact]

@@ -28,6 +28,17 @@ namespace MessageAssist.Tests
         }
 
         [Fact]
+        public void TwoSavesInARowRefreshTheListOnce()
+        {
+            Run("click Message Assist", "do New", "set Subject Thanks", "save", "save", "close");
+            Thread.Sleep(300);
+            Run("do lstItems Thanks");
+            Thread.Sleep(300);
+            Run("do Edit");
+            Assert.Equal("Thanks", Item.Subject);
+        }
+
+        [Fact]
         public void AddressSetIsAddedUsedAndDeleted()
         {
             Run("click Message Assist", "do cmbType Addresses", "do New", "do txtName Team", "do txtTo a@example.com",
