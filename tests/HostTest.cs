@@ -26,6 +26,8 @@ namespace MessageAssist.Tests
             string root = Path.Combine(Path.GetTempPath(), "ma-tests", Guid.NewGuid().ToString("N"));
             Files = Directory.CreateDirectory(Path.Combine(root, "in")).FullName;
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", root);
+            // Mono's Open File dialog starts on the desktop folder and refuses Open when that is missing.
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Files);
             Data = Path.Combine(root, "Quaroro Software", "Message Assist");
             Host = new Host(version);
             Started = Host.Start();
