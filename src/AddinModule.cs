@@ -943,8 +943,14 @@ namespace MessageAssist {
             //Publish the Article form if it is missing
             string templatefile = System.IO.Path.Combine((string)_dllfolder, "MessageAssistArticle.oft");
             // The dummy item probes whether the custom article class can be created in the folder;
-            // only a null result triggers publishing the form from the .oft template.
-            PostItem dummy = (PostItem)this._articlefolder.Items.Add("IPM.Post.MessageAssistArticle");
+            // Items.Add throws when the form is not published, which leaves dummy null and
+            // triggers publishing the form from the .oft template.
+            PostItem dummy = null;
+            try {
+                dummy = (PostItem)this._articlefolder.Items.Add("IPM.Post.MessageAssistArticle");
+            }
+            catch (System.Runtime.InteropServices.COMException) {
+            }
             if (dummy == null) {
                 //Add form to the article folder.
                 PostItem p = (PostItem)this.OutlookApp.CreateItemFromTemplate(templatefile, this._articlefolder);
@@ -994,6 +1000,8 @@ namespace MessageAssist {
                     return;
                 }
             }
+            // Startup stopped before the logger and item events were made (unsupported version or no database).
+            if (_itemEvents == null) { return; }
             this._logger.Debug("New Inspector Entry Point");
             Inspector insp = inspector as Inspector;
 
@@ -1042,6 +1050,8 @@ namespace MessageAssist {
                     return;
                 }
             }
+            // Startup stopped before the logger and item events were made (unsupported version or no database).
+            if (_itemEvents == null) { return; }
 
             this._logger.Debug("Inspector Activate Entry Point");
             this.adxTaskOLRead.Visible = false;
@@ -1350,7 +1360,7 @@ namespace MessageAssist {
             _replytimer.Enabled = true;
 
             MailItem m = this.OutlookApp.ActiveInspector().CurrentItem as MailItem;
-            _replynames = GetFirstLast(m.ReplyRecipientNames == null ?  m.SenderName : m.ReplyRecipientNames.ToString());
+            _replynames = GetFirstLast(string.IsNullOrEmpty(m.ReplyRecipientNames) ?  m.SenderName : m.ReplyRecipientNames.ToString());
 
             MailItem mnew = null;
             mnew = (MailItem)m.Forward();
@@ -1482,7 +1492,7 @@ namespace MessageAssist {
             MailItem m = this.OutlookApp.ActiveInspector().CurrentItem as MailItem;
             // Names come from ReplyRecipientNames when present, else the sender name; these fill
             // [First]/[Last]/[FullName].
-            _replynames = GetFirstLast(m.ReplyRecipientNames == null ? m.SenderName : m.ReplyRecipientNames.ToString());
+            _replynames = GetFirstLast(string.IsNullOrEmpty(m.ReplyRecipientNames) ? m.SenderName : m.ReplyRecipientNames.ToString());
 
             MailItem mnew = null;
             // The Reply to All toggle on the read ribbon selects ReplyAll instead of Reply.
@@ -1694,7 +1704,10 @@ namespace MessageAssist {
                 string ext = Path.GetExtension(m.Attachments[i].FileName);
                 if (ext.ToUpper() == ".ZIP") { existingzip = true; }
                 else {
-                    m.Attachments[i].SaveAsFile(Path.Combine(tempfolder, Path.GetFileName(m.Attachments[i].FileName)));
+                    string file = Path.Combine(tempfolder, Path.GetFileName(m.Attachments[i].FileName));
+                    // A second attachment of the same name is saved as name(i) so both reach the archive.
+                    if (File.Exists(file)) { file = Path.Combine(tempfolder, Path.GetFileNameWithoutExtension(file) + "(" + i + ")" + ext); }
+                    m.Attachments[i].SaveAsFile(file);
                     m.Attachments[i].Delete();
                 }
             }

@@ -844,12 +844,18 @@ namespace MessageAssist
             string filename = img.FilePath;
             // The picture is inserted from the full image file, not from the thumbnail shown in
             // the list.
-            wApp.Selection.InlineShapes.AddPicture(filename, ref nullobj, ref nullobj, ref nullobj);
-            wApp.ScreenUpdating = true;
-            if (doc != null)
-                ComHelper.ReleaseComObject(doc);
-            if (wApp != null)
-                ComHelper.ReleaseComObject(wApp);
+            try
+            {
+                wApp.Selection.InlineShapes.AddPicture(filename, ref nullobj, ref nullobj, ref nullobj);
+            }
+            finally
+            {
+                wApp.ScreenUpdating = true;
+                if (doc != null)
+                    ComHelper.ReleaseComObject(doc);
+                if (wApp != null)
+                    ComHelper.ReleaseComObject(wApp);
+            }
         }
 
         private void lnkShowAll_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -1051,6 +1057,7 @@ namespace MessageAssist
             Cursor.Current = Cursors.WaitCursor;
             ListViewItem lvi = null;
             lstItems.BeginUpdate();
+            lstItems.View = View.Details;
             lstItems.Items.Clear();
             // The icons are rebuilt on every load so icon indexes match this fill of the list.
             _iconListManager.ClearLists();

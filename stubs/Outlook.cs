@@ -242,6 +242,8 @@ namespace Microsoft.Office.Interop.Outlook
         private readonly OutlookStore _store;
         private readonly MAPIFolder _parent;
         public event Action<object> ItemRemoveEvent;
+        /// <summary>Message classes of the forms published to this folder.</summary>
+        internal readonly List<string> Forms = new List<string>();
 
         internal MAPIFolder(OutlookStore store, string name, MAPIFolder parent)
         {
@@ -317,10 +319,12 @@ namespace Microsoft.Office.Interop.Outlook
         public object this[object index] { get { return List[(int)index - 1]; } }
         public IEnumerator GetEnumerator() { return List.ToList().GetEnumerator(); }
 
-        /// <summary>A new unsaved item of the message class; it joins the folder when it is saved.</summary>
+        /// <summary>A new unsaved item of the message class; it joins the folder when it is saved. A custom class needs its form published here.</summary>
         public object Add(object type)
         {
             string cls = type as string ?? "IPM.Note";
+            if (cls.Split('.').Length > 2 && !_folder.Forms.Contains(cls))
+                throw new COMException("Could not complete the operation. One or more parameter values are not valid.");
             OutlookItem item = cls.StartsWith("IPM.Post", StringComparison.OrdinalIgnoreCase) ? (OutlookItem)new PostItem() : new MailItem();
             item.MessageClass = cls;
             item.Folder = _folder;
@@ -431,7 +435,7 @@ namespace Microsoft.Office.Interop.Outlook
     public class FormDescription
     {
         public string Name { get; set; }
-        public void PublishForm(OlFormRegistry registry, object folder) { }
+        public void PublishForm(OlFormRegistry registry, object folder) { ((MAPIFolder)folder).Forms.Add("IPM.Post." + Name); }
     }
 
     public class _MailItem : OutlookItem
@@ -442,7 +446,7 @@ namespace Microsoft.Office.Interop.Outlook
         public string SenderName { get; set; }
         public string SenderEmailAddress { get; set; }
         public string SenderEmailType { get; set; }
-        public string ReplyRecipientNames { get; set; }
+        public string ReplyRecipientNames { get; set; } = "";
         public bool Sent { get; set; }
         public Recipients Recipients { get { return new Recipients(To + ";" + CC + ";" + BCC); } }
 

@@ -39,7 +39,7 @@ namespace Microsoft.Office.Interop.Word
         internal Application(Document doc) { Selection = new Selection(doc); }
 
         public Selection Selection { get; private set; }
-        public bool ScreenUpdating { get; set; }
+        public bool ScreenUpdating { get; set; } = true;
         internal static string Clipboard { get { return _clipboard; } set { _clipboard = value; } }
     }
 
@@ -91,9 +91,11 @@ namespace Microsoft.Office.Interop.Word
         private readonly Selection _selection;
         internal InlineShapes(Selection selection) { _selection = selection; }
 
-        /// <summary>The picture shows as a visible marker naming its file.</summary>
+        /// <summary>The picture shows as a visible marker naming its file; a missing file is refused.</summary>
         public object AddPicture(string fileName, ref object linkToFile, ref object saveWithDocument, ref object range)
         {
+            if (!File.Exists(fileName))
+                throw new System.Runtime.InteropServices.COMException("The file could not be found.");
             _selection.Insert("[Picture: " + Path.GetFileName(fileName) + "]", true);
             return null;
         }

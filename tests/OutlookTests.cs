@@ -15,6 +15,7 @@ namespace MessageAssist.Tests
             Assert.Contains("Startup ran", Started);
             Assert.True(File.Exists(Path.Combine(Data, "messageassist.db3")));
             Assert.Contains("\\Mailbox\\Message Assist", Run("folders"));
+            Assert.IsType<PostItem>(Host.Store.FindFolder("Message Assist", false).Items.Add("IPM.Post.MessageAssistArticle"));
             Assert.Equal(AddinModule.AddinLicenseStatus.licTrial, ((AddinModule)Host.Module).LicStatus);
             Run("quit");
             string log = File.ReadAllText(Path.Combine(Data, "MessageAssist.log"));
@@ -48,14 +49,17 @@ namespace MessageAssist.Tests
             string zip = Path.Combine(Files, "c.zip");
             using (ZipArchive z = ZipFile.Open(zip, ZipArchiveMode.Create))
                 z.CreateEntry("inner.txt");
-            OpenMail(TempFile("a.txt", "alpha"), TempFile("b.pdf", "%PDF"), zip);
+            string other = Path.Combine(Directory.CreateDirectory(Path.Combine(Files, "other")).FullName, "a.txt");
+            File.WriteAllText(other, "beta");
+            OpenMail(TempFile("a.txt", "alpha"), TempFile("b.pdf", "%PDF"), zip, other);
             Run("click Compress Attachments");
             Attachment[] left = Mail.Attachments.Cast<Attachment>().ToArray();
             Assert.Equal(new[] { "c.zip", "archive.zip" }, left.Select(a => a.DisplayName).OrderBy(n => n.Length));
             using (ZipArchive z = new ZipArchive(new MemoryStream(left.First(a => a.DisplayName == "archive.zip").Data)))
             {
-                Assert.Equal(new[] { "a.txt", "b.pdf" }, z.Entries.Select(e => e.Name).OrderBy(n => n));
-                Assert.Equal("alpha", new StreamReader(z.GetEntry("a.txt").Open()).ReadToEnd());
+                Assert.Equal(new[] { "a(1).txt", "a.txt", "b.pdf" }, z.Entries.Select(e => e.Name).OrderBy(n => n));
+                Assert.Equal("alpha", new StreamReader(z.GetEntry("a(1).txt").Open()).ReadToEnd());
+                Assert.Equal("beta", new StreamReader(z.GetEntry("a.txt").Open()).ReadToEnd());
             }
         }
 
@@ -113,6 +117,7 @@ namespace MessageAssist.Tests
         {
             Assert.Contains("Message Assist only supports Outlook 2007 or greater.", Run("form"));
             Assert.Contains("Message Assist (disabled)", Run("do OK", "ribbon"));
+            Assert.DoesNotContain("error", Run("mail John Smith <john@example.com> | Hello | Hi", "open 1"));
         }
     }
 }

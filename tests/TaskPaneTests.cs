@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace MessageAssist.Tests
@@ -84,6 +85,14 @@ namespace MessageAssist.Tests
             Run("do cmbType Images", "do lstItems logo.png", "do Insert");
             Assert.Contains("[Picture: ", Mail.Body);
             Assert.Equal("report.txt", Mail.Attachments[1].DisplayName);
+            ListView list = (ListView)Host.Module.TaskPanes[0].Active.Control.Controls.Find("lstItems", true)[0];
+            Run("do cmbType Files");
+            Assert.Equal(View.Details, list.View);
+            MsgAssistImage stored = new MsgAssistImage();
+            stored.LoadAll();
+            File.Delete(stored.FilePath);
+            Assert.Contains("error", Run("do cmbType Images", "do lstItems logo.png", "do Insert"));
+            Assert.True(((Microsoft.Office.Interop.Word.Document)Host.App.ActiveInspector().WordEditor).Application.ScreenUpdating);
         }
     }
 }
