@@ -1712,8 +1712,8 @@ namespace MessageAssist {
                 }
             }
 
-            //If 1 zip file
-            if (cnt == 1) {
+            //If only zip files
+            if (Directory.GetFiles(tempfolder).Length == 0) {
                 if (existingzip) {
                     Directory.Delete(tempfolder, true);
                     return;
@@ -1756,7 +1756,10 @@ namespace MessageAssist {
                 }
                 this.adxTaskOLRead.Visible = true;
             }
-            catch (Exception) {
+            catch (Exception ex) {
+                System.Windows.Forms.MessageBox.Show("There was a problem loading the Task Pane. Please contact Quaroro Support for help if this error persists",
+                    "Message Assist: Error", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this._logger.Error("rbbComposeFind_OnClick - " + ex.Message);
             }
         }
 
@@ -1781,7 +1784,10 @@ namespace MessageAssist {
                 }
                 this.adxTaskOLRead.Visible = true;
             }
-            catch (Exception) {
+            catch (Exception ex) {
+                System.Windows.Forms.MessageBox.Show("There was a problem loading the Task Pane. Please contact Quaroro Support for help if this error persists",
+                    "Message Assist: Error", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this._logger.Error("btnRibbonAssist_OnClick - " + ex.Message);
             }
         }
 
@@ -2085,7 +2091,9 @@ namespace MessageAssist {
             if (r.Query.Load()) {
                 if (r.RowCount == 0) { return; }
                 do {
-                    this._imlImages.Images.Add(System.Drawing.Image.FromFile(r.ThumbPath));
+                    using (System.Drawing.Image thumb = System.Drawing.Image.FromFile(r.ThumbPath)) {
+                        this._imlImages.Images.Add(new System.Drawing.Bitmap(thumb));
+                    }
                     //Add button
                     ADXRibbonButton btn = new ADXRibbonButton(components);
                     btn = new ADXRibbonButton(components);
@@ -2186,9 +2194,9 @@ namespace MessageAssist {
                 Directory.CreateDirectory(tempfolder);
             }
             // The file is copied to temp under its original name so the attachment shows that
-            // name. File.Copy throws if that temp file already exists.
+            // name. A temp file of that name left from before is overwritten.
             string fpath = Path.Combine(tempfolder, Path.GetFileName(f.OriginalFileName));
-            File.Copy(f.FilePath, fpath);
+            File.Copy(f.FilePath, fpath, true);
 
             Microsoft.Office.Interop.Outlook.MailItem m = this.OutlookApp.ActiveInspector().CurrentItem as Microsoft.Office.Interop.Outlook.MailItem;
             Microsoft.Office.Interop.Outlook.Attachments att = (Microsoft.Office.Interop.Outlook.Attachments)m.Attachments;

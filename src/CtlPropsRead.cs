@@ -29,7 +29,7 @@ namespace MessageAssist
         private AssetTypes _currentAsset;
         private InspectorTypes _inspectorType;
         /// <summary>
-        /// Holds 120x120 thumbnails, filled once in SetCurrentItem and used as the large image list
+        /// Holds 120x120 thumbnails, refilled in each SetCurrentItem and used as the large image list
         /// for images.
         /// </summary>
         private ImageList _imlImages;
@@ -97,7 +97,7 @@ namespace MessageAssist
 
         /// <summary>
         /// Binds the panel to one inspector. Compose inspectors offer the insertable categories,
-        /// and read inspectors offer only reply and forward articles. Thumbnails are appended on
+        /// and read inspectors offer only reply and forward articles. Thumbnails are reloaded on
         /// every call.
         /// </summary>
         public void SetCurrentItem(ADXAddinModule module, Outlook.Inspector inspector, InspectorTypes type)
@@ -137,14 +137,15 @@ namespace MessageAssist
             // _imlImages matches its Index column. loadImages and searchImages use Index directly
             // as the image index, so Index values must run 0, 1, 2 … without gaps for each item to
             // show its own picture.
+            _imlImages.Images.Clear();
             if (backReply.Query.Load())
             {
                 do
                 {
-                    // Every stored thumbnail file is opened here. A missing or unreadable
-                    // ThumbPath throws out of SetCurrentItem.
-                    Image i = Image.FromFile(backReply.ThumbPath);
-                    _imlImages.Images.Add(i);
+                    // Every stored thumbnail file is opened here and closed once copied. A missing
+                    // or unreadable ThumbPath throws out of SetCurrentItem.
+                    using (Image i = Image.FromFile(backReply.ThumbPath))
+                        _imlImages.Images.Add(new Bitmap(i));
                 } while (backReply.MoveNext());
             }
         }
@@ -777,10 +778,9 @@ namespace MessageAssist
             if(!System.IO.Directory.Exists(tempPath))
                 System.IO.Directory.CreateDirectory(tempPath);
             // The copy is given the original file name, so the attachment carries that name and
-            // not the stored file's name. File.Copy without overwrite throws if a file of that
-            // name is already in the folder.
+            // not the stored file's name. A file of that name left in the folder is overwritten.
             string tempFile = System.IO.Path.Combine(tempPath, file.OriginalFileName);
-            System.IO.File.Copy(file.FilePath, tempFile);
+            System.IO.File.Copy(file.FilePath, tempFile, true);
             // This assumes the active inspector holds a mail item. For any other item, the 'as'
             // cast yields null.
             Outlook.MailItem mailItem = _addin.OutlookApp.ActiveInspector().CurrentItem as Outlook.MailItem;

@@ -110,9 +110,7 @@ namespace MessageAssist
 			{
 				get
 				{
-					// Declared as Int32 even though the AddressID property reads and writes a
-					// long.
-					return new SQLiteParameter("@AddressID", DbType.Int32);
+					return new SQLiteParameter("@AddressID", DbType.Int64);
 				}
 			}
 			

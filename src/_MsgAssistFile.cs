@@ -798,7 +798,7 @@ namespace MessageAssist
 			{
 				get
 				{
-					return new System.Data.SQLite.SQLiteParameter("@FileID", DbType.Int32);
+					return new System.Data.SQLite.SQLiteParameter("@FileID", DbType.Int64);
 				}
 			}
 			

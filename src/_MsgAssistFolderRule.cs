@@ -399,9 +399,7 @@ namespace MessageAssist
 			{
 				get
 				{
-					// DbType.Int32 here, while the property is a long; IDs beyond Int32 range
-					// would need this type changed.
-					return new SQLiteParameter("@FolderRuleID", DbType.Int32);
+					return new SQLiteParameter("@FolderRuleID", DbType.Int64);
 				}
 			}
 			public static SQLiteParameter FromAddress

@@ -972,10 +972,7 @@ namespace MessageAssist
 			{
 				get
 				{
-					// ImageID is declared Int32 here while the property reads and writes it as
-					// long, so keys beyond the Int32 range depend on how the provider converts the
-					// bound value.
-					return new SQLiteParameter("@ImageID", DbType.Int32);
+					return new SQLiteParameter("@ImageID", DbType.Int64);
 				}
 			}
 			

@@ -354,9 +354,7 @@ using MyGeneration.dOOdads.sqlite;
 				{
 					get
 					{
-						// The key is bound as Int32 while the PhraseID property is a long, so ids
-						// beyond the Int32 range do not fit this parameter type.
-						return new SQLiteParameter("@PhraseID", DbType.Int32);
+						return new SQLiteParameter("@PhraseID", DbType.Int64);
 					}
 				}
 				

@@ -1558,20 +1558,16 @@ namespace MessageAssist
 		/// <summary>
 		/// Each getter returns a new SQLiteParameter on every call. No instance is ever shared
 		/// between commands or where and aggregate entries, so setting a value on one cannot leak
-		/// into another query. ReplyID is typed Int32 here while the property reads and writes it
-		/// as a long, so key values above the Int32 range do not fit this parameter type.
+		/// into another query.
 		/// </summary>
 		protected class Parameters 
 		{
 		
-			/// <summary>
-			/// Int32 here, while the ReplyID property uses Getlong and Setlong.
-			/// </summary>
 			public static SQLiteParameter ReplyID
 			{
 				get
 				{
-					return new SQLiteParameter("@ReplyID", DbType.Int32);
+					return new SQLiteParameter("@ReplyID", DbType.Int64);
 				}
 			}
 			
