@@ -1697,7 +1697,6 @@ namespace MessageAssist {
             }
 
             bool existingzip = false;
-            int cnt = m.Attachments.Count;
             // Iterate from the last index down, because Delete shifts later attachments to lower
             // indexes. Attachment indexes are 1-based.
             for (int i = m.Attachments.Count; i >= 1; i--) {
