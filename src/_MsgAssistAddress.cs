@@ -850,12 +850,10 @@ namespace MessageAssist
 							"\r\n\t\t\t\t[AddressID]=@AddressID";
 			// Delete needs only the key, so it binds AddressID alone instead of calling
 			// CreateParameters.
-			int p;
-			p = cmd.Parameters.Add(Parameters.AddressID);
-			cmd.Parameters[p].SourceColumn = ColumnNames.AddressID;
-			// Uses the current version. If the key was changed in memory before delete, the new
-			// value is the one matched.
-			cmd.Parameters[p].SourceVersion = DataRowVersion.Current;
+			int idx;
+			idx = cmd.Parameters.Add(Parameters.AddressID);
+			cmd.Parameters[idx].SourceColumn = ColumnNames.AddressID;
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 			return cmd;
 		}
 		
@@ -865,30 +863,30 @@ namespace MessageAssist
 		/// </summary>
 		private IDbCommand CreateParameters(SQLiteCommand cmd)
 		{
-			int p;
-			p = cmd.Parameters.Add(Parameters.AddressID);
-			cmd.Parameters[p].SourceColumn = ColumnNames.AddressID;
-			cmd.Parameters[p].SourceVersion = DataRowVersion.Current;
+			int idx;
+			idx = cmd.Parameters.Add(Parameters.AddressID);
+			cmd.Parameters[idx].SourceColumn = ColumnNames.AddressID;
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.AddressName);
-			cmd.Parameters[p].SourceColumn = ColumnNames.AddressName;
-			cmd.Parameters[p].SourceVersion = DataRowVersion.Current;
+			idx = cmd.Parameters.Add(Parameters.AddressName);
+			cmd.Parameters[idx].SourceColumn = ColumnNames.AddressName;
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.ToAddress);
-			cmd.Parameters[p].SourceColumn = ColumnNames.ToAddress;
-			cmd.Parameters[p].SourceVersion = DataRowVersion.Current;
+			idx = cmd.Parameters.Add(Parameters.ToAddress);
+			cmd.Parameters[idx].SourceColumn = ColumnNames.ToAddress;
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.CcAddress);
-			cmd.Parameters[p].SourceColumn = ColumnNames.CcAddress;
-			cmd.Parameters[p].SourceVersion = DataRowVersion.Current;
+			idx = cmd.Parameters.Add(Parameters.CcAddress);
+			cmd.Parameters[idx].SourceColumn = ColumnNames.CcAddress;
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.BccAddress);
-			cmd.Parameters[p].SourceColumn = ColumnNames.BccAddress;
-			cmd.Parameters[p].SourceVersion = DataRowVersion.Current;
+			idx = cmd.Parameters.Add(Parameters.BccAddress);
+			cmd.Parameters[idx].SourceColumn = ColumnNames.BccAddress;
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.OneClickAction);
-			cmd.Parameters[p].SourceColumn = ColumnNames.OneClickAction;
-			cmd.Parameters[p].SourceVersion = DataRowVersion.Current;
+			idx = cmd.Parameters.Add(Parameters.OneClickAction);
+			cmd.Parameters[idx].SourceColumn = ColumnNames.OneClickAction;
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
 			return cmd;
 			

@@ -334,8 +334,8 @@ namespace MessageAssist
 			
 			set
 			{
-				// Reference comparison against string.Empty. A null value falls through to the
-				// typed setter path.
+				// An empty string stores null. A null value falls through to the typed setter
+				// path.
 				if(string.Empty == value)
 					this.SetColumnNull("ReplyID");
 				else
@@ -1066,8 +1066,8 @@ namespace MessageAssist
 				_UseForReplies_W = null;
 				_UseForForwards_W = null;
 				_UseForCompose_W = null;
-				// Must follow the nulling above, so the next Where access re-registers its
-				// parameter with the emptied query.
+				// Empties the query's where list too, so the next Where access re-registers its
+				// parameter.
 				this._entity.Query.FlushWhereParameters();
 			}
 	
@@ -1698,7 +1698,7 @@ namespace MessageAssist
 		
 		/// <summary>
 		/// These names must match the table's column names exactly. They are used as SourceColumn
-		/// bindings and as DataTable column keys in SetColumnDefaults.
+		/// bindings.
 		/// </summary>
 		public class ColumnNames
 		{ 
@@ -1931,11 +1931,11 @@ namespace MessageAssist
 				[ReplyID]=@ReplyID";
 			// Add returns the index of the new parameter, and that index is used to fetch it back
 			// and set its bindings.
-			int p = 0;
+			int idx;
 			SQLiteParameter parm;
 			
-			p = cmd.Parameters.Add(Parameters.ReplyID);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.ReplyID);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.ReplyID;
 			parm.SourceVersion = DataRowVersion.Current;
 	
@@ -1944,86 +1944,86 @@ namespace MessageAssist
 	
 		private IDbCommand CreateParameters(SQLiteCommand cmd)
 		{
-			int p = 0;
+			int idx;
 			SQLiteParameter parm;
 			
-			p = cmd.Parameters.Add(Parameters.ReplyID);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.ReplyID);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.ReplyID;
 			parm.SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.ReplyName);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.ReplyName);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.ReplyName;
 			parm.SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.FilePath);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.FilePath);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.FilePath;
 			parm.SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.QuickMenu);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.QuickMenu);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.QuickMenu;
 			parm.SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.Description);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.Description);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.Description;
 			parm.SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.AccountID);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.AccountID);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.AccountID;
 			parm.SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.AccountName);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.AccountName);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.AccountName;
 			parm.SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.NoPauseSend);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.NoPauseSend);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.NoPauseSend;
 			parm.SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.EntryID);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.EntryID);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.EntryID;
 			parm.SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.StoreID);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.StoreID);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.StoreID;
 			parm.SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.ForwardTo);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.ForwardTo);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.ForwardTo;
 			parm.SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.ForwardCc);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.ForwardCc);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.ForwardCc;
 			parm.SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.ForwardBcc);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.ForwardBcc);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.ForwardBcc;
 			parm.SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.UseForReplies);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.UseForReplies);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.UseForReplies;
 			parm.SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.UseForForwards);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.UseForForwards);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.UseForForwards;
 			parm.SourceVersion = DataRowVersion.Current;
 
-			p = cmd.Parameters.Add(Parameters.UseForCompose);
-			parm = cmd.Parameters[p];
+			idx = cmd.Parameters.Add(Parameters.UseForCompose);
+			parm = cmd.Parameters[idx];
 			parm.SourceColumn = ColumnNames.UseForCompose;
 			parm.SourceVersion = DataRowVersion.Current;
 	
