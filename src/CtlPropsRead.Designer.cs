@@ -78,8 +78,8 @@ namespace MessageAssist
             this.lstItems.TabIndex = 4;
             this.lstItems.UseCompatibleStateImageBehavior = false;
             this.lstItems.View = System.Windows.Forms.View.Details;
-            this.lstItems.DoubleClick += new System.EventHandler(this.lstArticles_DoubleClick);
-            this.lstItems.Click += new System.EventHandler(this.lstArticles_Click);
+            this.lstItems.DoubleClick += new System.EventHandler(this.lstItems_DoubleClick);
+            this.lstItems.Click += new System.EventHandler(this.lstItems_Click);
             // 
             // columnHeader1
             // 

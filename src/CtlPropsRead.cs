@@ -53,7 +53,7 @@ namespace MessageAssist
 
         /// <summary>
         /// Action buttons start disabled and are enabled only after an item is clicked, in
-        /// lstArticles_Click.
+        /// lstItems_Click.
         /// </summary>
         public CtlPropsRead()
         {
@@ -131,22 +131,22 @@ namespace MessageAssist
             // category. That happens before the thumbnails below are loaded, which is only
             // possible because the Images category is never first.
             cmbType.SelectedIndex = 0;
-            MsgAssistImage backReply = new MsgAssistImage();
-            backReply.Query.AddOrderBy(MsgAssistImage.ColumnNames.Index, WhereParameter.Dir.ASC);
+            MsgAssistImage image = new MsgAssistImage();
+            image.Query.AddOrderBy(MsgAssistImage.ColumnNames.Index, WhereParameter.Dir.ASC);
             // Thumbnails are added in ascending Index order, so a thumbnail's position in
             // _imlImages matches its Index column. loadImages and searchImages use Index directly
             // as the image index, so Index values must run 0, 1, 2 … without gaps for each item to
             // show its own picture.
             _imlImages.Images.Clear();
-            if (backReply.Query.Load())
+            if (image.Query.Load())
             {
                 do
                 {
                     // Every stored thumbnail file is opened here and closed once copied. A missing
                     // or unreadable ThumbPath throws out of SetCurrentItem.
-                    using (Image i = Image.FromFile(backReply.ThumbPath))
+                    using (Image i = Image.FromFile(image.ThumbPath))
                         _imlImages.Images.Add(new Bitmap(i));
-                } while (backReply.MoveNext());
+                } while (image.MoveNext());
             }
         }
 
@@ -433,12 +433,12 @@ namespace MessageAssist
 
         private void viewImage(long id)
         {
-            MsgAssistImage file = new MsgAssistImage();
-            file.LoadByPrimaryKey(id);
-            if (System.IO.File.Exists(file.FilePath))
+            MsgAssistImage image = new MsgAssistImage();
+            image.LoadByPrimaryKey(id);
+            if (System.IO.File.Exists(image.FilePath))
             {
                 System.Diagnostics.Process p = new Process();
-                p.StartInfo.FileName = file.FilePath;
+                p.StartInfo.FileName = image.FilePath;
                 p.Start();
             }
             else
@@ -483,14 +483,13 @@ namespace MessageAssist
             btnGo_Click(sender, e);
         }
 
-        private void lstArticles_Click(object sender, EventArgs e)
+        private void lstItems_Click(object sender, EventArgs e)
         {
             if (lstItems.SelectedItems.Count == 0)
             {
                 btnReply.Enabled = false;
                 btnForward.Enabled = false;
                 btnView.Enabled = false;
-                btnForward.Enabled = false;
                 return;
             }
             // Button states are chosen by the combo's display text, so these strings must match
@@ -547,7 +546,7 @@ namespace MessageAssist
             }
         }
 
-        private void lstArticles_DoubleClick(object sender, EventArgs e)
+        private void lstItems_DoubleClick(object sender, EventArgs e)
         {
             // A double-click runs the main action of the current category: insert for compose
             // articles, addresses, files, images and phrases, and reply or forward for read
@@ -723,9 +722,9 @@ namespace MessageAssist
             if (lvi == null)
                 return;
 
-            long addressID = (long)lvi.Tag;
-            MsgAssistPhrase address = new MsgAssistPhrase();
-            address.LoadByPrimaryKey(addressID);
+            long phraseID = (long)lvi.Tag;
+            MsgAssistPhrase phrase = new MsgAssistPhrase();
+            phrase.LoadByPrimaryKey(phraseID);
 
             Word.Document doc = null;
             Word.Application wApp = null;
@@ -754,7 +753,7 @@ namespace MessageAssist
             // only once. Setting Selection.Text replaces whatever is currently selected with the
             // phrase.
             wApp.ScreenUpdating = false;
-            wApp.Selection.Text = address.PhraseText;
+            wApp.Selection.Text = phrase.PhraseText;
             wApp.ScreenUpdating = true;
             if (doc != null)
                 ComHelper.ReleaseComObject(doc);
@@ -841,12 +840,11 @@ namespace MessageAssist
             // Missing.Value fills the optional LinkToFile, SaveWithDocument and Range arguments,
             // so Word uses its defaults and inserts at the current selection.
             object nullobj = System.Reflection.Missing.Value;
-            string filename = img.FilePath;
             // The picture is inserted from the full image file, not from the thumbnail shown in
             // the list.
             try
             {
-                wApp.Selection.InlineShapes.AddPicture(filename, ref nullobj, ref nullobj, ref nullobj);
+                wApp.Selection.InlineShapes.AddPicture(img.FilePath, ref nullobj, ref nullobj, ref nullobj);
             }
             finally
             {
@@ -872,7 +870,6 @@ namespace MessageAssist
             btnReply.Enabled = false;
             btnForward.Enabled = false;
             btnView.Enabled = false;
-            btnForward.Enabled = false;
             // Clearing the text does not start a search, because searches are triggered only by
             // KeyPress and the Go button.
             txtFind.Text = string.Empty;
@@ -1085,16 +1082,16 @@ namespace MessageAssist
             lstItems.BeginUpdate();
             lstItems.View = View.Details;
             lstItems.Items.Clear();
-            MsgAssistPhrase file = new MsgAssistPhrase();
-            if (file.LoadAll())
+            MsgAssistPhrase phrase = new MsgAssistPhrase();
+            if (phrase.LoadAll())
             {
                 do
                 {
-                    lvi = new ListViewItem(new String[] { file.PhraseName }, 4);
-                    lvi.Tag = file.PhraseID;
+                    lvi = new ListViewItem(new String[] { phrase.PhraseName }, 4);
+                    lvi.Tag = phrase.PhraseID;
                     lstItems.Items.Add(lvi);
 
-                } while (file.MoveNext());
+                } while (phrase.MoveNext());
             }
             foreach (ColumnHeader item in lstItems.Columns)
                 item.Width = -2;
@@ -1109,16 +1106,16 @@ namespace MessageAssist
             lstItems.BeginUpdate();
             lstItems.View = View.Details;
             lstItems.Items.Clear();
-            MsgAssistAddress file = new MsgAssistAddress();
-            if (file.LoadAll())
+            MsgAssistAddress address = new MsgAssistAddress();
+            if (address.LoadAll())
             {
                 do
                 {
-                    lvi = new ListViewItem(new String[] { file.AddressName }, 5);
-                    lvi.Tag = file.AddressID;
+                    lvi = new ListViewItem(new String[] { address.AddressName }, 5);
+                    lvi.Tag = address.AddressID;
                     lstItems.Items.Add(lvi);
 
-                } while (file.MoveNext());
+                } while (address.MoveNext());
             }
             foreach (ColumnHeader item in lstItems.Columns)
                 item.Width = -2;
