@@ -941,7 +941,7 @@ namespace MessageAssist {
             }
 
             //Publish the Article form if it is missing
-            string templatefile = System.IO.Path.Combine((string)_dllfolder, "MessageAssistArticle.oft");
+            string templatefile = System.IO.Path.Combine(_dllfolder, "MessageAssistArticle.oft");
             // The dummy item probes whether the custom article class can be created in the folder;
             // Items.Add throws when the form is not published, which leaves dummy null and
             // triggers publishing the form from the .oft template.
@@ -1156,7 +1156,7 @@ namespace MessageAssist {
 
             try {
                 MailItem m = this.OutlookApp.ActiveInspector().CurrentItem as MailItem;
-                Inspector insp = m.GetInspector as Inspector;
+                Inspector insp = m.GetInspector;
                 // Copies the whole message body to the clipboard and collapses the selection, then
                 // pastes into a newly displayed article. The clipboard contents are replaced.
                 Microsoft.Office.Interop.Word.Document editor = (Microsoft.Office.Interop.Word.Document)insp.WordEditor;
@@ -1185,7 +1185,7 @@ namespace MessageAssist {
             try {
                 //Get Current Inspector
                 MailItem m = this.OutlookApp.ActiveInspector().CurrentItem as MailItem;
-                Inspector insp = m.GetInspector as Inspector;
+                Inspector insp = m.GetInspector;
                 Microsoft.Office.Interop.Word.Document editor = (Microsoft.Office.Interop.Word.Document)insp.WordEditor;
                 // Copies only the current selection, then pastes it into a new article as above.
                 editor.Application.Selection.Copy();
@@ -1360,10 +1360,9 @@ namespace MessageAssist {
             _replytimer.Enabled = true;
 
             MailItem m = this.OutlookApp.ActiveInspector().CurrentItem as MailItem;
-            _replynames = GetFirstLast(string.IsNullOrEmpty(m.ReplyRecipientNames) ?  m.SenderName : m.ReplyRecipientNames.ToString());
+            _replynames = GetFirstLast(string.IsNullOrEmpty(m.ReplyRecipientNames) ? m.SenderName : m.ReplyRecipientNames);
 
-            MailItem mnew = null;
-            mnew = (MailItem)m.Forward();
+            MailItem mnew = m.Forward();
             if (this._reply.ForwardTo.Length > 0) { mnew.To = this._reply.ForwardTo; }
             if (this._reply.ForwardCc.Length > 0) { mnew.CC = this._reply.ForwardCc; }
             if (this._reply.ForwardBcc.Length > 0) { mnew.BCC = this._reply.ForwardBcc; }
@@ -1492,15 +1491,15 @@ namespace MessageAssist {
             MailItem m = this.OutlookApp.ActiveInspector().CurrentItem as MailItem;
             // Names come from ReplyRecipientNames when present, else the sender name; these fill
             // [First]/[Last]/[FullName].
-            _replynames = GetFirstLast(string.IsNullOrEmpty(m.ReplyRecipientNames) ? m.SenderName : m.ReplyRecipientNames.ToString());
+            _replynames = GetFirstLast(string.IsNullOrEmpty(m.ReplyRecipientNames) ? m.SenderName : m.ReplyRecipientNames);
 
             MailItem mnew = null;
             // The Reply to All toggle on the read ribbon selects ReplyAll instead of Reply.
             if (this.btnRibbonReplyAll.Pressed) {
-                mnew = (MailItem)m.ReplyAll();
+                mnew = m.ReplyAll();
             }
             else {
-                mnew = (MailItem)m.Reply();
+                mnew = m.Reply();
             }
             mnew.Display(true);
 
@@ -1886,7 +1885,7 @@ namespace MessageAssist {
             // Cancelling PickFolder (null) saves no rule and moves nothing.
             if (rule.RowCount == 0) {
                 //Create a mail rule
-                pickfolder = (MAPIFolder)this.OutlookApp.GetNamespace("MAPI").PickFolder();
+                pickfolder = this.OutlookApp.GetNamespace("MAPI").PickFolder();
                 if (pickfolder != null) {
                     rule.AddNew();
                     rule.FromAddress = emailaddr;
@@ -1895,12 +1894,12 @@ namespace MessageAssist {
                     rule.FolderName = pickfolder.Name;
                     rule.FolderPath = this.GetFolderPath(pickfolder);
                     rule.Save();
-                    targfolder = (MAPIFolder)this.OutlookApp.GetNamespace("MAPI").GetFolderFromID(rule.FolderEntryID, rule.FolderStoreID);
+                    targfolder = this.OutlookApp.GetNamespace("MAPI").GetFolderFromID(rule.FolderEntryID, rule.FolderStoreID);
                     m.Move(targfolder);
                 }
             }
             else {
-                targfolder = (MAPIFolder)this.OutlookApp.GetNamespace("MAPI").GetFolderFromID(rule.FolderEntryID, rule.FolderStoreID);
+                targfolder = this.OutlookApp.GetNamespace("MAPI").GetFolderFromID(rule.FolderEntryID, rule.FolderStoreID);
                 m.Move(targfolder);
             }
 
@@ -1980,10 +1979,10 @@ namespace MessageAssist {
             if (!File.Exists(initfile)) {
                 string outputpath = System.Reflection.Assembly.GetExecutingAssembly().CodeBase;
                 FileInfo f = new FileInfo(new Uri(outputpath).LocalPath);
-                string dbname = f.Directory.FullName;
-                if (File.Exists(Path.Combine(dbname, "_messageassist.db3"))) {
+                string dllfolder = f.Directory.FullName;
+                if (File.Exists(Path.Combine(dllfolder, "_messageassist.db3"))) {
                     try {
-                        File.Copy(Path.Combine(dbname, "_messageassist.db3"), Path.Combine(up, "messageassist.db3"), true);
+                        File.Copy(Path.Combine(dllfolder, "_messageassist.db3"), Path.Combine(up, "messageassist.db3"), true);
                     }
                     catch (System.Exception pe) {
                         emsg = pe.Message;
@@ -2095,7 +2094,6 @@ namespace MessageAssist {
                     }
                     //Add button
                     ADXRibbonButton btn = new ADXRibbonButton(components);
-                    btn = new ADXRibbonButton(components);
                     btn.Caption = r.ImageName;
                     // The gallery passes this Id back as selectedId, which rbgInsertImage_OnAction
                     // parses as the image primary key.
@@ -2140,10 +2138,9 @@ namespace MessageAssist {
                 return;
             }
 
-            string from = r.FilePath;
             wordApp.ScreenUpdating = false;
             try {
-                wordApp.Selection.InlineShapes.AddPicture(from, ref _missing, ref _missing, ref _missing);
+                wordApp.Selection.InlineShapes.AddPicture(r.FilePath, ref _missing, ref _missing, ref _missing);
             }
             catch (Exception ex) {
                 this._logger.Error("rbgInsertImage_OnAction - " + ex.Message);
@@ -2198,7 +2195,7 @@ namespace MessageAssist {
             File.Copy(f.FilePath, fpath, true);
 
             Microsoft.Office.Interop.Outlook.MailItem m = this.OutlookApp.ActiveInspector().CurrentItem as Microsoft.Office.Interop.Outlook.MailItem;
-            Microsoft.Office.Interop.Outlook.Attachments att = (Microsoft.Office.Interop.Outlook.Attachments)m.Attachments;
+            Microsoft.Office.Interop.Outlook.Attachments att = m.Attachments;
             att.Add(fpath, Microsoft.Office.Interop.Outlook.OlAttachmentType.olByValue, 1, f.OriginalFileName);
 
             try {
@@ -2300,12 +2297,12 @@ namespace MessageAssist {
             Microsoft.Office.Interop.Outlook.AddressEntry addrentry = null;
             string names = "";
 
-            Microsoft.Office.Interop.Outlook.SelectNamesDialog snd = (Microsoft.Office.Interop.Outlook.SelectNamesDialog)this.OutlookApp.Session.GetSelectNamesDialog();
+            Microsoft.Office.Interop.Outlook.SelectNamesDialog snd = this.OutlookApp.Session.GetSelectNamesDialog();
             snd.AllowMultipleSelection = true;
             snd.NumberOfRecipientSelectors = Microsoft.Office.Interop.Outlook.OlRecipientSelectors.olShowTo;
             snd.Display();
             for (int i = 1; i <= snd.Recipients.Count; i++) {
-                r = (Microsoft.Office.Interop.Outlook.Recipient)snd.Recipients[i];
+                r = snd.Recipients[i];
                 if (r == null) { return names; }
                 addrentry = r.AddressEntry;
                 if (addrentry == null) { return names; }
