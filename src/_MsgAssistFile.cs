@@ -733,7 +733,7 @@ namespace MessageAssist
 		}
 
 		/// <summary>
-		/// Only the key is bound. The row to delete is matched on FileID from the row's current
+		/// Only the key is bound. The row to delete is matched on FileID from the row's original
 		/// version.
 		/// </summary>
 		protected override System.Data.IDbCommand GetDeleteCommand()
@@ -745,8 +745,8 @@ namespace MessageAssist
 				[FileID]=@FileID";
 			int idx;
 			idx = cmd.Parameters.Add(Parameters.FileID);
-			((System.Data.Common.DbParameter)cmd.Parameters[idx]).SourceColumn = ColumnNames.FileID;
-			((System.Data.Common.DbParameter)cmd.Parameters[idx]).SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[idx].SourceColumn = ColumnNames.FileID;
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
 			return cmd;
 		}
@@ -761,28 +761,28 @@ namespace MessageAssist
 			int idx;
 			
 			idx = cmd.Parameters.Add(Parameters.FileID);
-			((System.Data.Common.DbParameter)cmd.Parameters[idx]).SourceColumn = ColumnNames.FileID;
-			((System.Data.Common.DbParameter)cmd.Parameters[idx]).SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[idx].SourceColumn = ColumnNames.FileID;
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
 			idx = cmd.Parameters.Add(Parameters.FileName);
-			((System.Data.Common.DbParameter)cmd.Parameters[idx]).SourceColumn = ColumnNames.FileName;
-			((System.Data.Common.DbParameter)cmd.Parameters[idx]).SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[idx].SourceColumn = ColumnNames.FileName;
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
 			idx = cmd.Parameters.Add(Parameters.FileDescription);
-			((System.Data.Common.DbParameter)cmd.Parameters[idx]).SourceColumn = ColumnNames.FileDescription;
-			((System.Data.Common.DbParameter)cmd.Parameters[idx]).SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[idx].SourceColumn = ColumnNames.FileDescription;
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
 			idx = cmd.Parameters.Add(Parameters.FilePath);
-			((System.Data.Common.DbParameter)cmd.Parameters[idx]).SourceColumn = ColumnNames.FilePath;
-			((System.Data.Common.DbParameter)cmd.Parameters[idx]).SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[idx].SourceColumn = ColumnNames.FilePath;
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
 			idx = cmd.Parameters.Add(Parameters.OriginalFileName);
-			((System.Data.Common.DbParameter)cmd.Parameters[idx]).SourceColumn = ColumnNames.OriginalFileName;
-			((System.Data.Common.DbParameter)cmd.Parameters[idx]).SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[idx].SourceColumn = ColumnNames.OriginalFileName;
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
 			idx = cmd.Parameters.Add(Parameters.OneClickAction);
-			((System.Data.Common.DbParameter)cmd.Parameters[idx]).SourceColumn = ColumnNames.OneClickAction;
-			((System.Data.Common.DbParameter)cmd.Parameters[idx]).SourceVersion = DataRowVersion.Current;
+			cmd.Parameters[idx].SourceColumn = ColumnNames.OneClickAction;
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
 			
 			return cmd;
@@ -895,7 +895,7 @@ namespace MessageAssist
 			public const string OneClickAction = "OneClickAction";
 
 			/// <summary>
-			/// Reverse of ToColumnName's counterpart, built lazily the same way. An unknown
+			/// Reverse of ToPropertyName, built lazily the same way. An unknown
 			/// property name returns null.
 			/// </summary>
 			static public string ToColumnName(string propertyName)

@@ -356,38 +356,38 @@ namespace MessageAssist
 			cmd.CommandText = "DELETE FROM [MsgAssistFolderRule] " +
 				"\r\n\t\t\tWHERE" +
 				"\r\n\t\t\t\t[FolderRuleID]=@FolderRuleID";
-			int p;
-			// Only the key is needed; taking its Current version identifies which row to delete.
-			p = cmd.Parameters.Add(Parameters.FolderRuleID);
-			cmd.Parameters[p].SourceColumn = "FolderRuleID";
-			cmd.Parameters[p].SourceVersion = DataRowVersion.Current;
+			int idx;
+			// Only the key is needed; a deleted row is matched on its Original FolderRuleID.
+			idx = cmd.Parameters.Add(Parameters.FolderRuleID);
+			cmd.Parameters[idx].SourceColumn = "FolderRuleID";
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
 			return cmd;
 		}
 
 		private IDbCommand CreateParameters(SQLiteCommand cmd)
 		{
-			int p;
+			int idx;
 			// One shared parameter list serves both insert and update; every name here must match
 			// a placeholder or column used in those statements.
-			p = cmd.Parameters.Add(Parameters.FolderRuleID);
-			cmd.Parameters[p].SourceColumn = "FolderRuleID";
-			cmd.Parameters[p].SourceVersion = DataRowVersion.Current;
-			p = cmd.Parameters.Add(Parameters.FromAddress);
-			cmd.Parameters[p].SourceColumn = "FromAddress";
-			cmd.Parameters[p].SourceVersion = DataRowVersion.Current;
-			p = cmd.Parameters.Add(Parameters.FolderEntryID);
-			cmd.Parameters[p].SourceColumn = "FolderEntryID";
-			cmd.Parameters[p].SourceVersion = DataRowVersion.Current;
-			p = cmd.Parameters.Add(Parameters.FolderStoreID);
-			cmd.Parameters[p].SourceColumn = "FolderStoreID";
-			cmd.Parameters[p].SourceVersion = DataRowVersion.Current;
-			p = cmd.Parameters.Add(Parameters.FolderName);
-			cmd.Parameters[p].SourceColumn = "FolderName";
-			cmd.Parameters[p].SourceVersion = DataRowVersion.Current;
-			p = cmd.Parameters.Add(Parameters.FolderPath);
-			cmd.Parameters[p].SourceColumn = "FolderPath";
-			cmd.Parameters[p].SourceVersion = DataRowVersion.Current;
+			idx = cmd.Parameters.Add(Parameters.FolderRuleID);
+			cmd.Parameters[idx].SourceColumn = "FolderRuleID";
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
+			idx = cmd.Parameters.Add(Parameters.FromAddress);
+			cmd.Parameters[idx].SourceColumn = "FromAddress";
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
+			idx = cmd.Parameters.Add(Parameters.FolderEntryID);
+			cmd.Parameters[idx].SourceColumn = "FolderEntryID";
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
+			idx = cmd.Parameters.Add(Parameters.FolderStoreID);
+			cmd.Parameters[idx].SourceColumn = "FolderStoreID";
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
+			idx = cmd.Parameters.Add(Parameters.FolderName);
+			cmd.Parameters[idx].SourceColumn = "FolderName";
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
+			idx = cmd.Parameters.Add(Parameters.FolderPath);
+			cmd.Parameters[idx].SourceColumn = "FolderPath";
+			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
 			return cmd;
 		}

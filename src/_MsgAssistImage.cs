@@ -300,8 +300,8 @@ namespace MessageAssist
 			}
 			
 			/// <summary>
-			/// Created on first use and kept, so all tear-off parameters from this clause share one
-			/// instance.
+			/// Created on first use and kept, so every TearOff read goes through the same
+			/// TearOffWhereParameter.
 			/// </summary>
 			public TearOffWhereParameter TearOff
 			{
@@ -909,8 +909,8 @@ namespace MessageAssist
 			// WHERE clause matches on ImageID alone.
 			p = cmd.Parameters[cmd.Parameters.Add(Parameters.ImageID)];
 			p.SourceColumn = "ImageID";
-			// Current version is bound, so if ImageID were changed in memory before a delete, the
-			// delete would target the new key rather than the loaded one.
+			// Current is set here, but a deleted row is saved from its Original version, so the
+			// delete matches the loaded ImageID.
 			p.SourceVersion = DataRowVersion.Current;
 			return cmd;
 		}
@@ -963,8 +963,8 @@ namespace MessageAssist
 		
 		#region Parameters
 		/// <summary>
-		/// Each getter returns a new parameter, because an SQLiteParameter can belong to only one
-		/// command's collection.
+		/// Each getter returns a new parameter, so each command sets SourceColumn, SourceVersion
+		/// and Value on its own instance.
 		/// </summary>
 		protected class Parameters
 		{

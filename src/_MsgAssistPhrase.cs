@@ -31,9 +31,9 @@ using MyGeneration.dOOdads.sqlite;
 			{
 					// Defaults apply to rows added after this runs, so a new phrase starts with
 					// empty name and text and OneClickAction false instead of DBNull.
-					dataTable.Columns["PhraseName"].DefaultValue = (object) "";
-				dataTable.Columns["PhraseText"].DefaultValue = (object) "";
-				dataTable.Columns["OneClickAction"].DefaultValue = (object) false;
+					dataTable.Columns["PhraseName"].DefaultValue = "";
+				dataTable.Columns["PhraseText"].DefaultValue = "";
+				dataTable.Columns["OneClickAction"].DefaultValue = false;
 			}
 
 			public override void AddNew()
@@ -345,8 +345,8 @@ using MyGeneration.dOOdads.sqlite;
 				#region Parameters
 		
 			/// <summary>
-			/// Each getter returns a new parameter object, since one parameter cannot belong to two
-			/// commands at once.
+			/// Each getter returns a new parameter object, so commands never share one
+			/// instance.
 			/// </summary>
 			protected class Parameters
 			{
