@@ -94,72 +94,72 @@ namespace MessageAssist
 			{
 				// A row with a null FolderRuleID, such as one not yet saved, should be read
 				// through s_FolderRuleID instead.
-				return base.Getlong("FolderRuleID");
+				return base.Getlong(ColumnNames.FolderRuleID);
 			}
 
 			set
 			{
-				base.Setlong("FolderRuleID", value);
+				base.Setlong(ColumnNames.FolderRuleID, value);
 			}
 		}
 		public virtual string FromAddress
 		{
 			get
 			{
-				return base.Getstring("FromAddress");
+				return base.Getstring(ColumnNames.FromAddress);
 			}
 
 			set
 			{
-				base.Setstring("FromAddress", value);
+				base.Setstring(ColumnNames.FromAddress, value);
 			}
 		}
 		public virtual string FolderEntryID
 		{
 			get
 			{
-				return base.Getstring("FolderEntryID");
+				return base.Getstring(ColumnNames.FolderEntryID);
 			}
 
 			set
 			{
-				base.Setstring("FolderEntryID", value);
+				base.Setstring(ColumnNames.FolderEntryID, value);
 			}
 		}
 		public virtual string FolderStoreID
 		{
 			get
 			{
-				return base.Getstring("FolderStoreID");
+				return base.Getstring(ColumnNames.FolderStoreID);
 			}
 
 			set
 			{
-				base.Setstring("FolderStoreID", value);
+				base.Setstring(ColumnNames.FolderStoreID, value);
 			}
 		}
 		public virtual string FolderName
 		{
 			get
 			{
-				return base.Getstring("FolderName");
+				return base.Getstring(ColumnNames.FolderName);
 			}
 
 			set
 			{
-				base.Setstring("FolderName", value);
+				base.Setstring(ColumnNames.FolderName, value);
 			}
 		}
 		public virtual string FolderPath
 		{
 			get
 			{
-				return base.Getstring("FolderPath");
+				return base.Getstring(ColumnNames.FolderPath);
 			}
 
 			set
 			{
-				base.Setstring("FolderPath", value);
+				base.Setstring(ColumnNames.FolderPath, value);
 			}
 		}
 
@@ -170,7 +170,7 @@ namespace MessageAssist
 			{
 				// Null maps to an empty string, so callers can tell an unsaved rule from one with
 				// ID 0.
-				return IsColumnNull("FolderRuleID") ? string.Empty : base.GetlongAsString("FolderRuleID");
+				return IsColumnNull(ColumnNames.FolderRuleID) ? string.Empty : base.GetlongAsString(ColumnNames.FolderRuleID);
 			}
 			
 			set
@@ -178,9 +178,9 @@ namespace MessageAssist
 				// Assigning an empty string stores DBNull, not an empty value; any other text is
 				// parsed as a long.
 				if(string.Empty == value)
-					this.SetColumnNull("FolderRuleID");
+					this.SetColumnNull(ColumnNames.FolderRuleID);
 				else
-					this.FolderRuleID = base.SetlongAsString("FolderRuleID", value);
+					this.FolderRuleID = base.SetlongAsString(ColumnNames.FolderRuleID, value);
 			}
 		}
 		
@@ -190,7 +190,7 @@ namespace MessageAssist
 			{
 				// Null maps to an empty string here, so a null address and an empty one read the
 				// same.
-				return IsColumnNull("FromAddress") ? string.Empty : base.GetstringAsString("FromAddress");
+				return IsColumnNull(ColumnNames.FromAddress) ? string.Empty : base.GetstringAsString(ColumnNames.FromAddress);
 			}
 			
 			set
@@ -198,9 +198,9 @@ namespace MessageAssist
 				// An empty string clears the column to DBNull, which differs from the "" default a
 				// new row gets.
 				if(string.Empty == value)
-					this.SetColumnNull("FromAddress");
+					this.SetColumnNull(ColumnNames.FromAddress);
 				else
-					this.FromAddress = base.SetstringAsString("FromAddress", value);
+					this.FromAddress = base.SetstringAsString(ColumnNames.FromAddress, value);
 			}
 		}
 		
@@ -208,15 +208,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return IsColumnNull("FolderEntryID") ? string.Empty : base.GetstringAsString("FolderEntryID");
+				return IsColumnNull(ColumnNames.FolderEntryID) ? string.Empty : base.GetstringAsString(ColumnNames.FolderEntryID);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("FolderEntryID");
+					this.SetColumnNull(ColumnNames.FolderEntryID);
 				else
-					this.FolderEntryID = base.SetstringAsString("FolderEntryID", value);
+					this.FolderEntryID = base.SetstringAsString(ColumnNames.FolderEntryID, value);
 			}
 		}
 		
@@ -224,15 +224,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return IsColumnNull("FolderStoreID") ? string.Empty : base.GetstringAsString("FolderStoreID");
+				return IsColumnNull(ColumnNames.FolderStoreID) ? string.Empty : base.GetstringAsString(ColumnNames.FolderStoreID);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("FolderStoreID");
+					this.SetColumnNull(ColumnNames.FolderStoreID);
 				else
-					this.FolderStoreID = base.SetstringAsString("FolderStoreID", value);
+					this.FolderStoreID = base.SetstringAsString(ColumnNames.FolderStoreID, value);
 			}
 		}
 		
@@ -240,15 +240,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return IsColumnNull("FolderName") ? string.Empty : base.GetstringAsString("FolderName");
+				return IsColumnNull(ColumnNames.FolderName) ? string.Empty : base.GetstringAsString(ColumnNames.FolderName);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("FolderName");
+					this.SetColumnNull(ColumnNames.FolderName);
 				else
-					this.FolderName = base.SetstringAsString("FolderName", value);
+					this.FolderName = base.SetstringAsString(ColumnNames.FolderName, value);
 			}
 		}
 		
@@ -256,15 +256,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return IsColumnNull("FolderPath") ? string.Empty : base.GetstringAsString("FolderPath");
+				return IsColumnNull(ColumnNames.FolderPath) ? string.Empty : base.GetstringAsString(ColumnNames.FolderPath);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("FolderPath");
+					this.SetColumnNull(ColumnNames.FolderPath);
 				else
-					this.FolderPath = base.SetstringAsString("FolderPath", value);
+					this.FolderPath = base.SetstringAsString(ColumnNames.FolderPath, value);
 			}
 		}
 		
@@ -359,7 +359,7 @@ namespace MessageAssist
 			int idx;
 			// Only the key is needed; a deleted row is matched on its Original FolderRuleID.
 			idx = cmd.Parameters.Add(Parameters.FolderRuleID);
-			cmd.Parameters[idx].SourceColumn = "FolderRuleID";
+			cmd.Parameters[idx].SourceColumn = ColumnNames.FolderRuleID;
 			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
 			return cmd;
@@ -371,22 +371,22 @@ namespace MessageAssist
 			// One shared parameter list serves both insert and update; every name here must match
 			// a placeholder or column used in those statements.
 			idx = cmd.Parameters.Add(Parameters.FolderRuleID);
-			cmd.Parameters[idx].SourceColumn = "FolderRuleID";
+			cmd.Parameters[idx].SourceColumn = ColumnNames.FolderRuleID;
 			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 			idx = cmd.Parameters.Add(Parameters.FromAddress);
-			cmd.Parameters[idx].SourceColumn = "FromAddress";
+			cmd.Parameters[idx].SourceColumn = ColumnNames.FromAddress;
 			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 			idx = cmd.Parameters.Add(Parameters.FolderEntryID);
-			cmd.Parameters[idx].SourceColumn = "FolderEntryID";
+			cmd.Parameters[idx].SourceColumn = ColumnNames.FolderEntryID;
 			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 			idx = cmd.Parameters.Add(Parameters.FolderStoreID);
-			cmd.Parameters[idx].SourceColumn = "FolderStoreID";
+			cmd.Parameters[idx].SourceColumn = ColumnNames.FolderStoreID;
 			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 			idx = cmd.Parameters.Add(Parameters.FolderName);
-			cmd.Parameters[idx].SourceColumn = "FolderName";
+			cmd.Parameters[idx].SourceColumn = ColumnNames.FolderName;
 			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 			idx = cmd.Parameters.Add(Parameters.FolderPath);
-			cmd.Parameters[idx].SourceColumn = "FolderPath";
+			cmd.Parameters[idx].SourceColumn = ColumnNames.FolderPath;
 			cmd.Parameters[idx].SourceVersion = DataRowVersion.Current;
 
 			return cmd;
@@ -563,7 +563,7 @@ namespace MessageAssist
 					{
 						// Each access both creates a parameter and adds it to the query, so
 						// reading this property alone changes the query.
-						WhereParameter where = new WhereParameter("FolderRuleID", _MsgAssistFolderRule.Parameters.FolderRuleID);
+						WhereParameter where = new WhereParameter(ColumnNames.FolderRuleID, _MsgAssistFolderRule.Parameters.FolderRuleID);
                         this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -573,7 +573,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("FromAddress", _MsgAssistFolderRule.Parameters.FromAddress);
+						WhereParameter where = new WhereParameter(ColumnNames.FromAddress, _MsgAssistFolderRule.Parameters.FromAddress);
                         this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -583,7 +583,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("FolderEntryID", _MsgAssistFolderRule.Parameters.FolderEntryID);
+						WhereParameter where = new WhereParameter(ColumnNames.FolderEntryID, _MsgAssistFolderRule.Parameters.FolderEntryID);
                         this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -593,7 +593,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("FolderStoreID", _MsgAssistFolderRule.Parameters.FolderStoreID);
+						WhereParameter where = new WhereParameter(ColumnNames.FolderStoreID, _MsgAssistFolderRule.Parameters.FolderStoreID);
                         this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -603,7 +603,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("FolderName", _MsgAssistFolderRule.Parameters.FolderName);
+						WhereParameter where = new WhereParameter(ColumnNames.FolderName, _MsgAssistFolderRule.Parameters.FolderName);
                         this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -613,7 +613,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("FolderPath", _MsgAssistFolderRule.Parameters.FolderPath);
+						WhereParameter where = new WhereParameter(ColumnNames.FolderPath, _MsgAssistFolderRule.Parameters.FolderPath);
                         this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -769,7 +769,7 @@ namespace MessageAssist
 					get
 					{
 						// Reading this property adds an aggregate on the column to the query.
-						AggregateParameter aggregate = new AggregateParameter("FolderRuleID", _MsgAssistFolderRule.Parameters.FolderRuleID);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.FolderRuleID, _MsgAssistFolderRule.Parameters.FolderRuleID);
                         this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -779,7 +779,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("FromAddress", _MsgAssistFolderRule.Parameters.FromAddress);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.FromAddress, _MsgAssistFolderRule.Parameters.FromAddress);
                         this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -789,7 +789,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("FolderEntryID", _MsgAssistFolderRule.Parameters.FolderEntryID);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.FolderEntryID, _MsgAssistFolderRule.Parameters.FolderEntryID);
                         this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -799,7 +799,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("FolderStoreID", _MsgAssistFolderRule.Parameters.FolderStoreID);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.FolderStoreID, _MsgAssistFolderRule.Parameters.FolderStoreID);
                         this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -809,7 +809,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("FolderName", _MsgAssistFolderRule.Parameters.FolderName);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.FolderName, _MsgAssistFolderRule.Parameters.FolderName);
                         this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -819,7 +819,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("FolderPath", _MsgAssistFolderRule.Parameters.FolderPath);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.FolderPath, _MsgAssistFolderRule.Parameters.FolderPath);
                         this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}

@@ -104,56 +104,56 @@ namespace MessageAssist
 				
 		public virtual long ImageID
 		{
-			get { return base.Getlong("ImageID"); }
-			set { base.Setlong("ImageID", value); }
+			get { return base.Getlong(ColumnNames.ImageID); }
+			set { base.Setlong(ColumnNames.ImageID, value); }
 		}
 		
 		public virtual int Index
 		{
-			get { return base.Getint("Index"); }
-			set { base.Setint("Index", value); }
+			get { return base.Getint(ColumnNames.Index); }
+			set { base.Setint(ColumnNames.Index, value); }
 		}
 		
 		public virtual string ImageName
 		{
-			get { return base.Getstring("ImageName"); }
-			set { base.Setstring("ImageName", value); }
+			get { return base.Getstring(ColumnNames.ImageName); }
+			set { base.Setstring(ColumnNames.ImageName, value); }
 		}
 		
 		public virtual string Description
 		{
-			get { return base.Getstring("Description"); }
-			set { base.Setstring("Description", value); }
+			get { return base.Getstring(ColumnNames.Description); }
+			set { base.Setstring(ColumnNames.Description, value); }
 		}
 		
 		public virtual string ThumbPath
 		{
-			get { return base.Getstring("ThumbPath"); }
-			set { base.Setstring("ThumbPath", value); }
+			get { return base.Getstring(ColumnNames.ThumbPath); }
+			set { base.Setstring(ColumnNames.ThumbPath, value); }
 		}
 		
 		public virtual string FilePath
 		{
-			get { return base.Getstring("FilePath"); }
-			set { base.Setstring("FilePath", value); }
+			get { return base.Getstring(ColumnNames.FilePath); }
+			set { base.Setstring(ColumnNames.FilePath, value); }
 		}
 		
 		public virtual int Height
 		{
-			get { return base.Getint("Height"); }
-			set { base.Setint("Height", value); }
+			get { return base.Getint(ColumnNames.Height); }
+			set { base.Setint(ColumnNames.Height, value); }
 		}
 		
 		public virtual int Width
 		{
-			get { return base.Getint("Width"); }
-			set { base.Setint("Width", value); }
+			get { return base.Getint(ColumnNames.Width); }
+			set { base.Setint(ColumnNames.Width, value); }
 		}
 		
 		public virtual bool OneClickAction
 		{
-			get { return base.Getbool("OneClickAction"); }
-			set { base.Setbool("OneClickAction", value); }
+			get { return base.Getbool(ColumnNames.OneClickAction); }
+			set { base.Setbool(ColumnNames.OneClickAction, value); }
 		}
 		
 		
@@ -163,107 +163,107 @@ namespace MessageAssist
 		/// </summary>
 		public virtual string s_ImageID
 		{
-			get { return (this.IsColumnNull("ImageID")) ? string.Empty : base.GetlongAsString("ImageID"); }
+			get { return (this.IsColumnNull(ColumnNames.ImageID)) ? string.Empty : base.GetlongAsString(ColumnNames.ImageID); }
 			
 			set
 			{
 				// Only the exact empty string means NULL; whitespace or other text goes to the
 				// parse, and a value that cannot be parsed fails there.
 				if(string.Empty == value)
-					this.SetColumnNull("ImageID");
+					this.SetColumnNull(ColumnNames.ImageID);
 				else
-					this.ImageID = base.SetlongAsString("ImageID", value);
+					this.ImageID = base.SetlongAsString(ColumnNames.ImageID, value);
 			}
 		}				
 		
 		public virtual string s_Index
 		{
-			get { return (this.IsColumnNull("Index")) ? string.Empty : base.GetintAsString("Index"); }
+			get { return (this.IsColumnNull(ColumnNames.Index)) ? string.Empty : base.GetintAsString(ColumnNames.Index); }
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("Index");
+					this.SetColumnNull(ColumnNames.Index);
 				else
-					this.Index = base.SetintAsString("Index", value);
+					this.Index = base.SetintAsString(ColumnNames.Index, value);
 			}
 		}
 		
 		public virtual string s_ImageName
 		{
-			get { return (this.IsColumnNull("ImageName")) ? string.Empty : base.GetstringAsString("ImageName"); }
+			get { return (this.IsColumnNull(ColumnNames.ImageName)) ? string.Empty : base.GetstringAsString(ColumnNames.ImageName); }
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("ImageName");
+					this.SetColumnNull(ColumnNames.ImageName);
 				else
-					this.ImageName = base.SetstringAsString("ImageName", value);
+					this.ImageName = base.SetstringAsString(ColumnNames.ImageName, value);
 			}
 		}
 		
 		public virtual string s_Description
 		{
-			get { return (this.IsColumnNull("Description")) ? string.Empty : base.GetstringAsString("Description"); }
+			get { return (this.IsColumnNull(ColumnNames.Description)) ? string.Empty : base.GetstringAsString(ColumnNames.Description); }
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("Description");
+					this.SetColumnNull(ColumnNames.Description);
 				else
-					this.Description = base.SetstringAsString("Description", value);
+					this.Description = base.SetstringAsString(ColumnNames.Description, value);
 			}
 		}
 		
 		public virtual string s_ThumbPath
 		{
-			get { return (this.IsColumnNull("ThumbPath")) ? string.Empty : base.GetstringAsString("ThumbPath"); }
+			get { return (this.IsColumnNull(ColumnNames.ThumbPath)) ? string.Empty : base.GetstringAsString(ColumnNames.ThumbPath); }
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("ThumbPath");
+					this.SetColumnNull(ColumnNames.ThumbPath);
 				else
-					this.ThumbPath = base.SetstringAsString("ThumbPath", value);
+					this.ThumbPath = base.SetstringAsString(ColumnNames.ThumbPath, value);
 			}
 		}
 		
 		public virtual string s_FilePath
 		{
-			get { return (this.IsColumnNull("FilePath")) ? string.Empty : base.GetstringAsString("FilePath"); }
+			get { return (this.IsColumnNull(ColumnNames.FilePath)) ? string.Empty : base.GetstringAsString(ColumnNames.FilePath); }
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("FilePath");
+					this.SetColumnNull(ColumnNames.FilePath);
 				else
-					this.FilePath = base.SetstringAsString("FilePath", value);
+					this.FilePath = base.SetstringAsString(ColumnNames.FilePath, value);
 			}
 		}
 		
 		public virtual string s_Height
 		{
-			get { return (this.IsColumnNull("Height")) ? string.Empty : base.GetintAsString("Height"); }
+			get { return (this.IsColumnNull(ColumnNames.Height)) ? string.Empty : base.GetintAsString(ColumnNames.Height); }
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("Height");
+					this.SetColumnNull(ColumnNames.Height);
 				else
-					this.Height = base.SetintAsString("Height", value);
+					this.Height = base.SetintAsString(ColumnNames.Height, value);
 			}
 		}
 		
 		public virtual string s_Width
 		{
-			get { return (this.IsColumnNull("Width")) ? string.Empty : base.GetintAsString("Width"); }
+			get { return (this.IsColumnNull(ColumnNames.Width)) ? string.Empty : base.GetintAsString(ColumnNames.Width); }
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("Width");
+					this.SetColumnNull(ColumnNames.Width);
 				else
-					this.Width = base.SetintAsString("Width", value);
+					this.Width = base.SetintAsString(ColumnNames.Width, value);
 			}
 		}
 		
@@ -273,14 +273,14 @@ namespace MessageAssist
 		/// </summary>
 		public virtual string s_OneClickAction
 		{
-			get { return (this.IsColumnNull("OneClickAction")) ? string.Empty : base.GetboolAsString("OneClickAction"); }
+			get { return (this.IsColumnNull(ColumnNames.OneClickAction)) ? string.Empty : base.GetboolAsString(ColumnNames.OneClickAction); }
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("OneClickAction");
+					this.SetColumnNull(ColumnNames.OneClickAction);
 				else
-					this.OneClickAction = base.SetboolAsString("OneClickAction", value);
+					this.OneClickAction = base.SetboolAsString(ColumnNames.OneClickAction, value);
 			}
 		}
 		
@@ -334,7 +334,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("ImageID", Parameters.ImageID);
+						WhereParameter where = new WhereParameter(ColumnNames.ImageID, Parameters.ImageID);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -344,7 +344,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("Index", Parameters.Index);
+						WhereParameter where = new WhereParameter(ColumnNames.Index, Parameters.Index);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -354,7 +354,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("ImageName", Parameters.ImageName);
+						WhereParameter where = new WhereParameter(ColumnNames.ImageName, Parameters.ImageName);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -364,7 +364,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("Description", Parameters.Description);
+						WhereParameter where = new WhereParameter(ColumnNames.Description, Parameters.Description);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -374,7 +374,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("ThumbPath", Parameters.ThumbPath);
+						WhereParameter where = new WhereParameter(ColumnNames.ThumbPath, Parameters.ThumbPath);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -384,7 +384,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("FilePath", Parameters.FilePath);
+						WhereParameter where = new WhereParameter(ColumnNames.FilePath, Parameters.FilePath);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -394,7 +394,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("Height", Parameters.Height);
+						WhereParameter where = new WhereParameter(ColumnNames.Height, Parameters.Height);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -404,7 +404,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("Width", Parameters.Width);
+						WhereParameter where = new WhereParameter(ColumnNames.Width, Parameters.Width);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -414,7 +414,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("OneClickAction", Parameters.OneClickAction);
+						WhereParameter where = new WhereParameter(ColumnNames.OneClickAction, Parameters.OneClickAction);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -624,7 +624,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("ImageID", Parameters.ImageID);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.ImageID, Parameters.ImageID);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -634,7 +634,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("Index", Parameters.Index);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.Index, Parameters.Index);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -644,7 +644,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("ImageName", Parameters.ImageName);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.ImageName, Parameters.ImageName);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -654,7 +654,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("Description", Parameters.Description);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.Description, Parameters.Description);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -664,7 +664,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("ThumbPath", Parameters.ThumbPath);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.ThumbPath, Parameters.ThumbPath);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -674,7 +674,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("FilePath", Parameters.FilePath);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.FilePath, Parameters.FilePath);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -684,7 +684,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("Height", Parameters.Height);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.Height, Parameters.Height);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -694,7 +694,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("Width", Parameters.Width);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.Width, Parameters.Width);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -704,7 +704,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("OneClickAction", Parameters.OneClickAction);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.OneClickAction, Parameters.OneClickAction);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -908,7 +908,7 @@ namespace MessageAssist
 			// Delete needs only the key; binding the other columns is unnecessary because the
 			// WHERE clause matches on ImageID alone.
 			p = cmd.Parameters[cmd.Parameters.Add(Parameters.ImageID)];
-			p.SourceColumn = "ImageID";
+			p.SourceColumn = ColumnNames.ImageID;
 			// Current is set here, but a deleted row is saved from its Original version, so the
 			// delete matches the loaded ImageID.
 			p.SourceVersion = DataRowVersion.Current;
@@ -923,39 +923,39 @@ namespace MessageAssist
 		{			
 			SQLiteParameter p;
 			p = cmd.Parameters[cmd.Parameters.Add(Parameters.ImageID)];
-			p.SourceColumn = "ImageID";
+			p.SourceColumn = ColumnNames.ImageID;
 			p.SourceVersion = DataRowVersion.Current;
 		
 			p = cmd.Parameters[cmd.Parameters.Add(Parameters.Index)];
-			p.SourceColumn = "Index";
+			p.SourceColumn = ColumnNames.Index;
 			p.SourceVersion = DataRowVersion.Current;
 		
 			p = cmd.Parameters[cmd.Parameters.Add(Parameters.ImageName)];
-			p.SourceColumn = "ImageName";
+			p.SourceColumn = ColumnNames.ImageName;
 			p.SourceVersion = DataRowVersion.Current;
 		
 			p = cmd.Parameters[cmd.Parameters.Add(Parameters.Description)];
-			p.SourceColumn = "Description";
+			p.SourceColumn = ColumnNames.Description;
 			p.SourceVersion = DataRowVersion.Current;
 		
 			p = cmd.Parameters[cmd.Parameters.Add(Parameters.ThumbPath)];
-			p.SourceColumn = "ThumbPath";
+			p.SourceColumn = ColumnNames.ThumbPath;
 			p.SourceVersion = DataRowVersion.Current;
 		
 			p = cmd.Parameters[cmd.Parameters.Add(Parameters.FilePath)];
-			p.SourceColumn = "FilePath";
+			p.SourceColumn = ColumnNames.FilePath;
 			p.SourceVersion = DataRowVersion.Current;
 		
 			p = cmd.Parameters[cmd.Parameters.Add(Parameters.Height)];
-			p.SourceColumn = "Height";
+			p.SourceColumn = ColumnNames.Height;
 			p.SourceVersion = DataRowVersion.Current;
 		
 			p = cmd.Parameters[cmd.Parameters.Add(Parameters.Width)];
-			p.SourceColumn = "Width";
+			p.SourceColumn = ColumnNames.Width;
 			p.SourceVersion = DataRowVersion.Current;
 		
 			p = cmd.Parameters[cmd.Parameters.Add(Parameters.OneClickAction)];
-			p.SourceColumn = "OneClickAction";
+			p.SourceColumn = ColumnNames.OneClickAction;
 			p.SourceVersion = DataRowVersion.Current;
 			
 			return cmd;

@@ -81,12 +81,12 @@ using MyGeneration.dOOdads.sqlite;
 			{
 				get
 				{
-					return base.Getlong("PhraseID");
+					return base.Getlong(ColumnNames.PhraseID);
 				}
 
 				set
 				{
-					base.Setlong("PhraseID", value);
+					base.Setlong(ColumnNames.PhraseID, value);
 				}
 			}
 			
@@ -95,12 +95,12 @@ using MyGeneration.dOOdads.sqlite;
 			{
 				get
 				{
-					return base.Getstring("PhraseName");
+					return base.Getstring(ColumnNames.PhraseName);
 				}
 
 				set
 				{
-					base.Setstring("PhraseName", value);
+					base.Setstring(ColumnNames.PhraseName, value);
 				}
 			}
 			
@@ -109,12 +109,12 @@ using MyGeneration.dOOdads.sqlite;
 			{
 				get
 				{
-					return base.Getstring("PhraseText");
+					return base.Getstring(ColumnNames.PhraseText);
 				}
 
 				set
 				{
-					base.Setstring("PhraseText", value);
+					base.Setstring(ColumnNames.PhraseText, value);
 				}
 			}
 			
@@ -123,12 +123,12 @@ using MyGeneration.dOOdads.sqlite;
 			{
 				get
 				{
-					return base.Getbool("OneClickAction");
+					return base.Getbool(ColumnNames.OneClickAction);
 				}
 
 				set
 				{
-					base.Setbool("OneClickAction", value);
+					base.Setbool(ColumnNames.OneClickAction, value);
 				}
 			}
 			
@@ -145,18 +145,18 @@ using MyGeneration.dOOdads.sqlite;
 			{
 				get
 				{
-					if(this.IsColumnNull("PhraseID"))
+					if(this.IsColumnNull(ColumnNames.PhraseID))
 						return string.Empty;
 					else
-						return base.GetlongAsString("PhraseID");
+						return base.GetlongAsString(ColumnNames.PhraseID);
 				}
 
 				set
 				{
 					if(string.Empty == value)
-						this.SetColumnNull("PhraseID");
+						this.SetColumnNull(ColumnNames.PhraseID);
 					else
-						this.PhraseID = base.SetlongAsString("PhraseID", value);
+						this.PhraseID = base.SetlongAsString(ColumnNames.PhraseID, value);
 				}
 			}
 			
@@ -164,18 +164,18 @@ using MyGeneration.dOOdads.sqlite;
 			{
 				get
 				{
-					if(this.IsColumnNull("PhraseName"))
+					if(this.IsColumnNull(ColumnNames.PhraseName))
 						return string.Empty;
 					else
-						return base.GetstringAsString("PhraseName");
+						return base.GetstringAsString(ColumnNames.PhraseName);
 				}
 
 				set
 				{
 					if(string.Empty == value)
-						this.SetColumnNull("PhraseName");
+						this.SetColumnNull(ColumnNames.PhraseName);
 					else
-						this.PhraseName = base.SetstringAsString("PhraseName", value);
+						this.PhraseName = base.SetstringAsString(ColumnNames.PhraseName, value);
 				}
 			}
 			
@@ -183,18 +183,18 @@ using MyGeneration.dOOdads.sqlite;
 			{
 				get
 				{
-					if(this.IsColumnNull("PhraseText"))
+					if(this.IsColumnNull(ColumnNames.PhraseText))
 						return string.Empty;
 					else
-						return base.GetstringAsString("PhraseText");
+						return base.GetstringAsString(ColumnNames.PhraseText);
 				}
 
 				set
 				{
 					if(string.Empty == value)
-						this.SetColumnNull("PhraseText");
+						this.SetColumnNull(ColumnNames.PhraseText);
 					else
-						this.PhraseText = base.SetstringAsString("PhraseText", value);
+						this.PhraseText = base.SetstringAsString(ColumnNames.PhraseText, value);
 				}
 			}
 			
@@ -202,18 +202,18 @@ using MyGeneration.dOOdads.sqlite;
 			{
 				get
 				{
-					if(this.IsColumnNull("OneClickAction"))
+					if(this.IsColumnNull(ColumnNames.OneClickAction))
 						return string.Empty;
 					else
-						return base.GetboolAsString("OneClickAction");
+						return base.GetboolAsString(ColumnNames.OneClickAction);
 				}
 
 				set
 				{
 					if(string.Empty == value)
-						this.SetColumnNull("OneClickAction");
+						this.SetColumnNull(ColumnNames.OneClickAction);
 					else
-						this.OneClickAction = base.SetboolAsString("OneClickAction", value);
+						this.OneClickAction = base.SetboolAsString(ColumnNames.OneClickAction, value);
 				}
 			}
 			
@@ -307,7 +307,7 @@ using MyGeneration.dOOdads.sqlite;
 				SQLiteParameter p;
 				p = Parameters.PhraseID;
 				cmd.Parameters.Add(p);
-				p.SourceColumn = "PhraseID";
+				p.SourceColumn = ColumnNames.PhraseID;
 				p.SourceVersion = DataRowVersion.Current;
 				return cmd;
 			}
@@ -321,22 +321,22 @@ using MyGeneration.dOOdads.sqlite;
 				SQLiteParameter p;
 				p = Parameters.PhraseID;
 				cmd.Parameters.Add(p);
-				p.SourceColumn = "PhraseID";
+				p.SourceColumn = ColumnNames.PhraseID;
 				p.SourceVersion = DataRowVersion.Current;
 				
 				p = Parameters.PhraseName;
 				cmd.Parameters.Add(p);
-				p.SourceColumn = "PhraseName";
+				p.SourceColumn = ColumnNames.PhraseName;
 				p.SourceVersion = DataRowVersion.Current;
 				
 				p = Parameters.PhraseText;
 				cmd.Parameters.Add(p);
-				p.SourceColumn = "PhraseText";
+				p.SourceColumn = ColumnNames.PhraseText;
 				p.SourceVersion = DataRowVersion.Current;
 				
 				p = Parameters.OneClickAction;
 				cmd.Parameters.Add(p);
-				p.SourceColumn = "OneClickAction";
+				p.SourceColumn = ColumnNames.OneClickAction;
 				p.SourceVersion = DataRowVersion.Current;
 
 				return cmd;
@@ -492,7 +492,7 @@ using MyGeneration.dOOdads.sqlite;
 					{
 						get
 						{
-							WhereParameter where = new WhereParameter("PhraseID", _MsgAssistPhrase.Parameters.PhraseID);
+							WhereParameter where = new WhereParameter(ColumnNames.PhraseID, _MsgAssistPhrase.Parameters.PhraseID);
 							_clause._entity.Query.AddWhereParameter(where);
 							return where;
 						}
@@ -502,7 +502,7 @@ using MyGeneration.dOOdads.sqlite;
 					{
 						get
 						{
-							WhereParameter where = new WhereParameter("PhraseName", _MsgAssistPhrase.Parameters.PhraseName);
+							WhereParameter where = new WhereParameter(ColumnNames.PhraseName, _MsgAssistPhrase.Parameters.PhraseName);
 							_clause._entity.Query.AddWhereParameter(where);
 							return where;
 						}
@@ -512,7 +512,7 @@ using MyGeneration.dOOdads.sqlite;
 					{
 						get
 						{
-							WhereParameter where = new WhereParameter("PhraseText", _MsgAssistPhrase.Parameters.PhraseText);
+							WhereParameter where = new WhereParameter(ColumnNames.PhraseText, _MsgAssistPhrase.Parameters.PhraseText);
 							_clause._entity.Query.AddWhereParameter(where);
 							return where;
 						}
@@ -522,7 +522,7 @@ using MyGeneration.dOOdads.sqlite;
 					{
 						get
 						{
-							WhereParameter where = new WhereParameter("OneClickAction", _MsgAssistPhrase.Parameters.OneClickAction);
+							WhereParameter where = new WhereParameter(ColumnNames.OneClickAction, _MsgAssistPhrase.Parameters.OneClickAction);
 							_clause._entity.Query.AddWhereParameter(where);
 							return where;
 						}
@@ -651,7 +651,7 @@ using MyGeneration.dOOdads.sqlite;
 					{
 						get
 						{
-							AggregateParameter aggregate = new AggregateParameter("PhraseID", _MsgAssistPhrase.Parameters.PhraseID);
+							AggregateParameter aggregate = new AggregateParameter(ColumnNames.PhraseID, _MsgAssistPhrase.Parameters.PhraseID);
 							_clause._entity.Query.AddAggregateParameter(aggregate);
 							return aggregate;
 						}
@@ -661,7 +661,7 @@ using MyGeneration.dOOdads.sqlite;
 					{
 						get
 						{
-							AggregateParameter aggregate = new AggregateParameter("PhraseName", _MsgAssistPhrase.Parameters.PhraseName);
+							AggregateParameter aggregate = new AggregateParameter(ColumnNames.PhraseName, _MsgAssistPhrase.Parameters.PhraseName);
 							_clause._entity.Query.AddAggregateParameter(aggregate);
 							return aggregate;
 						}
@@ -671,7 +671,7 @@ using MyGeneration.dOOdads.sqlite;
 					{
 						get
 						{
-							AggregateParameter aggregate = new AggregateParameter("PhraseText", _MsgAssistPhrase.Parameters.PhraseText);
+							AggregateParameter aggregate = new AggregateParameter(ColumnNames.PhraseText, _MsgAssistPhrase.Parameters.PhraseText);
 							_clause._entity.Query.AddAggregateParameter(aggregate);
 							return aggregate;
 						}
@@ -681,7 +681,7 @@ using MyGeneration.dOOdads.sqlite;
 					{
 						get
 						{
-							AggregateParameter aggregate = new AggregateParameter("OneClickAction", _MsgAssistPhrase.Parameters.OneClickAction);
+							AggregateParameter aggregate = new AggregateParameter(ColumnNames.OneClickAction, _MsgAssistPhrase.Parameters.OneClickAction);
 							_clause._entity.Query.AddAggregateParameter(aggregate);
 							return aggregate;
 						}

@@ -112,12 +112,12 @@ namespace MessageAssist
 		{
 			get
 			{
-				return base.Getlong("ReplyID");
+				return base.Getlong(ColumnNames.ReplyID);
 			}
 			
 			set
 			{
-				base.Setlong("ReplyID", value);
+				base.Setlong(ColumnNames.ReplyID, value);
 			}
 		}
 		
@@ -125,12 +125,12 @@ namespace MessageAssist
 		{
 			get
 			{
-				return base.Getstring("ReplyName");
+				return base.Getstring(ColumnNames.ReplyName);
 			}
 			
 			set
 			{
-				base.Setstring("ReplyName", value);
+				base.Setstring(ColumnNames.ReplyName, value);
 			}
 		}
 		
@@ -138,12 +138,12 @@ namespace MessageAssist
 		{
 			get
 			{
-				return base.Getstring("FilePath");
+				return base.Getstring(ColumnNames.FilePath);
 			}
 			
 			set
 			{
-				base.Setstring("FilePath", value);
+				base.Setstring(ColumnNames.FilePath, value);
 			}
 		}
 		
@@ -151,12 +151,12 @@ namespace MessageAssist
 		{
 			get
 			{
-				return base.Getbool("QuickMenu");
+				return base.Getbool(ColumnNames.QuickMenu);
 			}
 			
 			set
 			{
-				base.Setbool("QuickMenu", value);
+				base.Setbool(ColumnNames.QuickMenu, value);
 			}
 		}
 		
@@ -164,12 +164,12 @@ namespace MessageAssist
 		{
 			get
 			{
-				return base.Getstring("Description");
+				return base.Getstring(ColumnNames.Description);
 			}
 			
 			set
 			{
-				base.Setstring("Description", value);
+				base.Setstring(ColumnNames.Description, value);
 			}
 		}
 		
@@ -177,12 +177,12 @@ namespace MessageAssist
 		{
 			get
 			{
-				return base.Getint("AccountID");
+				return base.Getint(ColumnNames.AccountID);
 			}
 			
 			set
 			{
-				base.Setint("AccountID", value);
+				base.Setint(ColumnNames.AccountID, value);
 			}
 		}
 		
@@ -190,12 +190,12 @@ namespace MessageAssist
 		{
 			get
 			{
-				return base.Getstring("AccountName");
+				return base.Getstring(ColumnNames.AccountName);
 			}
 			
 			set
 			{
-				base.Setstring("AccountName", value);
+				base.Setstring(ColumnNames.AccountName, value);
 			}
 		}
 		
@@ -203,12 +203,12 @@ namespace MessageAssist
 		{
 			get
 			{
-				return base.Getbool("NoPauseSend");
+				return base.Getbool(ColumnNames.NoPauseSend);
 			}
 			
 			set
 			{
-				base.Setbool("NoPauseSend", value);
+				base.Setbool(ColumnNames.NoPauseSend, value);
 			}
 		}
 		
@@ -216,12 +216,12 @@ namespace MessageAssist
 		{
 			get
 			{
-				return base.Getstring("EntryID");
+				return base.Getstring(ColumnNames.EntryID);
 			}
 			
 			set
 			{
-				base.Setstring("EntryID", value);
+				base.Setstring(ColumnNames.EntryID, value);
 			}
 		}
 		
@@ -229,12 +229,12 @@ namespace MessageAssist
 		{
 			get
 			{
-				return base.Getstring("StoreID");
+				return base.Getstring(ColumnNames.StoreID);
 			}
 			
 			set
 			{
-				base.Setstring("StoreID", value);
+				base.Setstring(ColumnNames.StoreID, value);
 			}
 		}
 		
@@ -242,12 +242,12 @@ namespace MessageAssist
 		{
 			get
 			{
-				return base.Getstring("ForwardTo");
+				return base.Getstring(ColumnNames.ForwardTo);
 			}
 			
 			set
 			{
-				base.Setstring("ForwardTo", value);
+				base.Setstring(ColumnNames.ForwardTo, value);
 			}
 		}
 		
@@ -255,12 +255,12 @@ namespace MessageAssist
 		{
 			get
 			{
-				return base.Getstring("ForwardCc");
+				return base.Getstring(ColumnNames.ForwardCc);
 			}
 			
 			set
 			{
-				base.Setstring("ForwardCc", value);
+				base.Setstring(ColumnNames.ForwardCc, value);
 			}
 		}
 		
@@ -268,12 +268,12 @@ namespace MessageAssist
 		{
 			get
 			{
-				return base.Getstring("ForwardBcc");
+				return base.Getstring(ColumnNames.ForwardBcc);
 			}
 			
 			set
 			{
-				base.Setstring("ForwardBcc", value);
+				base.Setstring(ColumnNames.ForwardBcc, value);
 			}
 		}
 		
@@ -281,12 +281,12 @@ namespace MessageAssist
 		{
 			get
 			{
-				return base.Getbool("UseForReplies");
+				return base.Getbool(ColumnNames.UseForReplies);
 			}
 			
 			set
 			{
-				base.Setbool("UseForReplies", value);
+				base.Setbool(ColumnNames.UseForReplies, value);
 			}
 		}
 		
@@ -294,12 +294,12 @@ namespace MessageAssist
 		{
 			get
 			{
-				return base.Getbool("UseForForwards");
+				return base.Getbool(ColumnNames.UseForForwards);
 			}
 			
 			set
 			{
-				base.Setbool("UseForForwards", value);
+				base.Setbool(ColumnNames.UseForForwards, value);
 			}
 		}
 		
@@ -307,12 +307,12 @@ namespace MessageAssist
 		{
 			get
 			{
-				return base.Getbool("UseForCompose");
+				return base.Getbool(ColumnNames.UseForCompose);
 			}
 			
 			set
 			{
-				base.Setbool("UseForCompose", value);
+				base.Setbool(ColumnNames.UseForCompose, value);
 			}
 		}
 		
@@ -329,7 +329,7 @@ namespace MessageAssist
 		{
 			get
 			{
-				return this.IsColumnNull("ReplyID") ? string.Empty : base.GetlongAsString("ReplyID");
+				return this.IsColumnNull(ColumnNames.ReplyID) ? string.Empty : base.GetlongAsString(ColumnNames.ReplyID);
 			}
 			
 			set
@@ -337,9 +337,9 @@ namespace MessageAssist
 				// An empty string stores null. A null value falls through to the typed setter
 				// path.
 				if(string.Empty == value)
-					this.SetColumnNull("ReplyID");
+					this.SetColumnNull(ColumnNames.ReplyID);
 				else
-					this.ReplyID = base.SetlongAsString("ReplyID", value);
+					this.ReplyID = base.SetlongAsString(ColumnNames.ReplyID, value);
 			}
 		}
 		
@@ -347,15 +347,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return this.IsColumnNull("ReplyName") ? string.Empty : base.GetstringAsString("ReplyName");
+				return this.IsColumnNull(ColumnNames.ReplyName) ? string.Empty : base.GetstringAsString(ColumnNames.ReplyName);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("ReplyName");
+					this.SetColumnNull(ColumnNames.ReplyName);
 				else
-					this.ReplyName = base.SetstringAsString("ReplyName", value);
+					this.ReplyName = base.SetstringAsString(ColumnNames.ReplyName, value);
 			}
 		}
 		
@@ -363,15 +363,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return this.IsColumnNull("FilePath") ? string.Empty : base.GetstringAsString("FilePath");
+				return this.IsColumnNull(ColumnNames.FilePath) ? string.Empty : base.GetstringAsString(ColumnNames.FilePath);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("FilePath");
+					this.SetColumnNull(ColumnNames.FilePath);
 				else
-					this.FilePath = base.SetstringAsString("FilePath", value);
+					this.FilePath = base.SetstringAsString(ColumnNames.FilePath, value);
 			}
 		}
 		
@@ -383,15 +383,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return this.IsColumnNull("QuickMenu") ? string.Empty : base.GetboolAsString("QuickMenu");
+				return this.IsColumnNull(ColumnNames.QuickMenu) ? string.Empty : base.GetboolAsString(ColumnNames.QuickMenu);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("QuickMenu");
+					this.SetColumnNull(ColumnNames.QuickMenu);
 				else
-					this.QuickMenu = base.SetboolAsString("QuickMenu", value);
+					this.QuickMenu = base.SetboolAsString(ColumnNames.QuickMenu, value);
 			}
 		}
 		
@@ -399,15 +399,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return this.IsColumnNull("Description") ? string.Empty : base.GetstringAsString("Description");
+				return this.IsColumnNull(ColumnNames.Description) ? string.Empty : base.GetstringAsString(ColumnNames.Description);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("Description");
+					this.SetColumnNull(ColumnNames.Description);
 				else
-					this.Description = base.SetstringAsString("Description", value);
+					this.Description = base.SetstringAsString(ColumnNames.Description, value);
 			}
 		}
 		
@@ -415,15 +415,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return this.IsColumnNull("AccountID") ? string.Empty : base.GetintAsString("AccountID");
+				return this.IsColumnNull(ColumnNames.AccountID) ? string.Empty : base.GetintAsString(ColumnNames.AccountID);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("AccountID");
+					this.SetColumnNull(ColumnNames.AccountID);
 				else
-					this.AccountID = base.SetintAsString("AccountID", value);
+					this.AccountID = base.SetintAsString(ColumnNames.AccountID, value);
 			}
 		}
 		
@@ -431,15 +431,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return this.IsColumnNull("AccountName") ? string.Empty : base.GetstringAsString("AccountName");
+				return this.IsColumnNull(ColumnNames.AccountName) ? string.Empty : base.GetstringAsString(ColumnNames.AccountName);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("AccountName");
+					this.SetColumnNull(ColumnNames.AccountName);
 				else
-					this.AccountName = base.SetstringAsString("AccountName", value);
+					this.AccountName = base.SetstringAsString(ColumnNames.AccountName, value);
 			}
 		}
 		
@@ -447,15 +447,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return this.IsColumnNull("NoPauseSend") ? string.Empty : base.GetboolAsString("NoPauseSend");
+				return this.IsColumnNull(ColumnNames.NoPauseSend) ? string.Empty : base.GetboolAsString(ColumnNames.NoPauseSend);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("NoPauseSend");
+					this.SetColumnNull(ColumnNames.NoPauseSend);
 				else
-					this.NoPauseSend = base.SetboolAsString("NoPauseSend", value);
+					this.NoPauseSend = base.SetboolAsString(ColumnNames.NoPauseSend, value);
 			}
 		}
 		
@@ -463,15 +463,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return this.IsColumnNull("EntryID") ? string.Empty : base.GetstringAsString("EntryID");
+				return this.IsColumnNull(ColumnNames.EntryID) ? string.Empty : base.GetstringAsString(ColumnNames.EntryID);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("EntryID");
+					this.SetColumnNull(ColumnNames.EntryID);
 				else
-					this.EntryID = base.SetstringAsString("EntryID", value);
+					this.EntryID = base.SetstringAsString(ColumnNames.EntryID, value);
 			}
 		}
 		
@@ -479,15 +479,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return this.IsColumnNull("StoreID") ? string.Empty : base.GetstringAsString("StoreID");
+				return this.IsColumnNull(ColumnNames.StoreID) ? string.Empty : base.GetstringAsString(ColumnNames.StoreID);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("StoreID");
+					this.SetColumnNull(ColumnNames.StoreID);
 				else
-					this.StoreID = base.SetstringAsString("StoreID", value);
+					this.StoreID = base.SetstringAsString(ColumnNames.StoreID, value);
 			}
 		}
 		
@@ -495,15 +495,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return this.IsColumnNull("ForwardTo") ? string.Empty : base.GetstringAsString("ForwardTo");
+				return this.IsColumnNull(ColumnNames.ForwardTo) ? string.Empty : base.GetstringAsString(ColumnNames.ForwardTo);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("ForwardTo");
+					this.SetColumnNull(ColumnNames.ForwardTo);
 				else
-					this.ForwardTo = base.SetstringAsString("ForwardTo", value);
+					this.ForwardTo = base.SetstringAsString(ColumnNames.ForwardTo, value);
 			}
 		}
 		
@@ -511,15 +511,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return this.IsColumnNull("ForwardCc") ? string.Empty : base.GetstringAsString("ForwardCc");
+				return this.IsColumnNull(ColumnNames.ForwardCc) ? string.Empty : base.GetstringAsString(ColumnNames.ForwardCc);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("ForwardCc");
+					this.SetColumnNull(ColumnNames.ForwardCc);
 				else
-					this.ForwardCc = base.SetstringAsString("ForwardCc", value);
+					this.ForwardCc = base.SetstringAsString(ColumnNames.ForwardCc, value);
 			}
 		}
 		
@@ -527,15 +527,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return this.IsColumnNull("ForwardBcc") ? string.Empty : base.GetstringAsString("ForwardBcc");
+				return this.IsColumnNull(ColumnNames.ForwardBcc) ? string.Empty : base.GetstringAsString(ColumnNames.ForwardBcc);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("ForwardBcc");
+					this.SetColumnNull(ColumnNames.ForwardBcc);
 				else
-					this.ForwardBcc = base.SetstringAsString("ForwardBcc", value);
+					this.ForwardBcc = base.SetstringAsString(ColumnNames.ForwardBcc, value);
 			}
 		}
 		
@@ -543,15 +543,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return this.IsColumnNull("UseForReplies") ? string.Empty : base.GetboolAsString("UseForReplies");
+				return this.IsColumnNull(ColumnNames.UseForReplies) ? string.Empty : base.GetboolAsString(ColumnNames.UseForReplies);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("UseForReplies");
+					this.SetColumnNull(ColumnNames.UseForReplies);
 				else
-					this.UseForReplies = base.SetboolAsString("UseForReplies", value);
+					this.UseForReplies = base.SetboolAsString(ColumnNames.UseForReplies, value);
 			}
 		}
 		
@@ -559,15 +559,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return this.IsColumnNull("UseForForwards") ? string.Empty : base.GetboolAsString("UseForForwards");
+				return this.IsColumnNull(ColumnNames.UseForForwards) ? string.Empty : base.GetboolAsString(ColumnNames.UseForForwards);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("UseForForwards");
+					this.SetColumnNull(ColumnNames.UseForForwards);
 				else
-					this.UseForForwards = base.SetboolAsString("UseForForwards", value);
+					this.UseForForwards = base.SetboolAsString(ColumnNames.UseForForwards, value);
 			}
 		}
 		
@@ -575,15 +575,15 @@ namespace MessageAssist
 		{
 			get
 			{
-				return this.IsColumnNull("UseForCompose") ? string.Empty : base.GetboolAsString("UseForCompose");
+				return this.IsColumnNull(ColumnNames.UseForCompose) ? string.Empty : base.GetboolAsString(ColumnNames.UseForCompose);
 			}
 			
 			set
 			{
 				if(string.Empty == value)
-					this.SetColumnNull("UseForCompose");
+					this.SetColumnNull(ColumnNames.UseForCompose);
 				else
-					this.UseForCompose = base.SetboolAsString("UseForCompose", value);
+					this.UseForCompose = base.SetboolAsString(ColumnNames.UseForCompose, value);
 			}
 		}
 		
@@ -675,7 +675,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("ReplyID", Parameters.ReplyID);
+						WhereParameter where = new WhereParameter(ColumnNames.ReplyID, Parameters.ReplyID);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -685,7 +685,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("ReplyName", Parameters.ReplyName);
+						WhereParameter where = new WhereParameter(ColumnNames.ReplyName, Parameters.ReplyName);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -695,7 +695,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("FilePath", Parameters.FilePath);
+						WhereParameter where = new WhereParameter(ColumnNames.FilePath, Parameters.FilePath);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -705,7 +705,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("QuickMenu", Parameters.QuickMenu);
+						WhereParameter where = new WhereParameter(ColumnNames.QuickMenu, Parameters.QuickMenu);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -715,7 +715,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("Description", Parameters.Description);
+						WhereParameter where = new WhereParameter(ColumnNames.Description, Parameters.Description);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -725,7 +725,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("AccountID", Parameters.AccountID);
+						WhereParameter where = new WhereParameter(ColumnNames.AccountID, Parameters.AccountID);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -735,7 +735,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("AccountName", Parameters.AccountName);
+						WhereParameter where = new WhereParameter(ColumnNames.AccountName, Parameters.AccountName);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -745,7 +745,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("NoPauseSend", Parameters.NoPauseSend);
+						WhereParameter where = new WhereParameter(ColumnNames.NoPauseSend, Parameters.NoPauseSend);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -755,7 +755,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("EntryID", Parameters.EntryID);
+						WhereParameter where = new WhereParameter(ColumnNames.EntryID, Parameters.EntryID);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -765,7 +765,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("StoreID", Parameters.StoreID);
+						WhereParameter where = new WhereParameter(ColumnNames.StoreID, Parameters.StoreID);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -775,7 +775,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("ForwardTo", Parameters.ForwardTo);
+						WhereParameter where = new WhereParameter(ColumnNames.ForwardTo, Parameters.ForwardTo);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -785,7 +785,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("ForwardCc", Parameters.ForwardCc);
+						WhereParameter where = new WhereParameter(ColumnNames.ForwardCc, Parameters.ForwardCc);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -795,7 +795,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("ForwardBcc", Parameters.ForwardBcc);
+						WhereParameter where = new WhereParameter(ColumnNames.ForwardBcc, Parameters.ForwardBcc);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -805,7 +805,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("UseForReplies", Parameters.UseForReplies);
+						WhereParameter where = new WhereParameter(ColumnNames.UseForReplies, Parameters.UseForReplies);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -815,7 +815,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("UseForForwards", Parameters.UseForForwards);
+						WhereParameter where = new WhereParameter(ColumnNames.UseForForwards, Parameters.UseForForwards);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -825,7 +825,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						WhereParameter where = new WhereParameter("UseForCompose", Parameters.UseForCompose);
+						WhereParameter where = new WhereParameter(ColumnNames.UseForCompose, Parameters.UseForCompose);
 						this._clause._entity.Query.AddWhereParameter(where);
 						return where;
 					}
@@ -1136,7 +1136,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("ReplyID", Parameters.ReplyID);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.ReplyID, Parameters.ReplyID);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -1146,7 +1146,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("ReplyName", Parameters.ReplyName);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.ReplyName, Parameters.ReplyName);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -1156,7 +1156,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("FilePath", Parameters.FilePath);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.FilePath, Parameters.FilePath);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -1166,7 +1166,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("QuickMenu", Parameters.QuickMenu);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.QuickMenu, Parameters.QuickMenu);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -1176,7 +1176,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("Description", Parameters.Description);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.Description, Parameters.Description);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -1186,7 +1186,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("AccountID", Parameters.AccountID);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.AccountID, Parameters.AccountID);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -1196,7 +1196,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("AccountName", Parameters.AccountName);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.AccountName, Parameters.AccountName);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -1206,7 +1206,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("NoPauseSend", Parameters.NoPauseSend);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.NoPauseSend, Parameters.NoPauseSend);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -1216,7 +1216,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("EntryID", Parameters.EntryID);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.EntryID, Parameters.EntryID);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -1226,7 +1226,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("StoreID", Parameters.StoreID);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.StoreID, Parameters.StoreID);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -1236,7 +1236,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("ForwardTo", Parameters.ForwardTo);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.ForwardTo, Parameters.ForwardTo);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -1246,7 +1246,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("ForwardCc", Parameters.ForwardCc);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.ForwardCc, Parameters.ForwardCc);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -1256,7 +1256,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("ForwardBcc", Parameters.ForwardBcc);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.ForwardBcc, Parameters.ForwardBcc);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -1266,7 +1266,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("UseForReplies", Parameters.UseForReplies);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.UseForReplies, Parameters.UseForReplies);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -1276,7 +1276,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("UseForForwards", Parameters.UseForForwards);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.UseForForwards, Parameters.UseForForwards);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
@@ -1286,7 +1286,7 @@ namespace MessageAssist
 				{
 					get
 					{
-						AggregateParameter aggregate = new AggregateParameter("UseForCompose", Parameters.UseForCompose);
+						AggregateParameter aggregate = new AggregateParameter(ColumnNames.UseForCompose, Parameters.UseForCompose);
 						this._clause._entity.Query.AddAggregateParameter(aggregate);
 						return aggregate;
 					}
