@@ -26,7 +26,7 @@ namespace MessageAssist {
         private AddinLicenseStatus _licstatus;
         private EZLogger _logger;
         private EZLogger.Level _loglevel = EZLogger.Level.Info;
-        private string _installdir;
+        private string _datafolder;
         private bool _flagInspectorActivate;
         private bool _inspectorActivated;
         private bool _mailitemopened;
@@ -108,6 +108,7 @@ namespace MessageAssist {
         private AddinExpress.MSO.ADXRibbonMenuSeparator adxRibbonMenuSeparator2;
         private AddinExpress.MSO.ADXRibbonButton btnRibbonFile;
         private System.ComponentModel.IContainer components;
+        #endregion
         public AddinModule() {
             System.Windows.Forms.Application.EnableVisualStyles();
             System.Windows.Forms.Application.DoEvents();
@@ -741,9 +742,9 @@ namespace MessageAssist {
             }
         }
 
-        public string InstallDir {
+        public string DataFolder {
             get {
-                return _installdir;
+                return _datafolder;
             }
         }
 
@@ -876,20 +877,19 @@ namespace MessageAssist {
             }
 
             //Database init
-            this._installdir = null;
-            // The install dir is the per-user data folder returned by initializeDatabase; null
-            // aborts startup before the logger is created.
-            if ((this._installdir = this.initializeDatabase()) == null) {
+            // The per-user data folder comes from initializeDatabase; null aborts startup before
+            // the logger is created.
+            if ((this._datafolder = this.initializeDatabase()) == null) {
                 System.Windows.Forms.MessageBox.Show("Cannot initialize database. Please contact Quaroro Support",
                     "Message Assist: Error", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.btnMain.Enabled = false;
                 return;
             }
 
-            MyGeneration.dOOdads.sqlite.BusinessEntity.DefaultConnectionString = "Data Source=" + Path.Combine(this._installdir, "messageassist.db3");
+            MyGeneration.dOOdads.sqlite.BusinessEntity.DefaultConnectionString = "Data Source=" + Path.Combine(this._datafolder, "messageassist.db3");
 
             //Logger Init
-            this._logger = new EZLogger(Path.Combine(this._installdir, "MessageAssist.log"), true, this.LogLevel);
+            this._logger = new EZLogger(Path.Combine(this._datafolder, "MessageAssist.log"), true, this.LogLevel);
             if (this._logger != null) {
                 this._logger.Start();
                 this._logger.Info("------ Message Assist started...");
@@ -1937,43 +1937,43 @@ namespace MessageAssist {
         /// and images). It returns that folder, or null after showing the error.
         /// </summary>
         private string initializeDatabase() {
-            string up = null;
+            string datafolder = null;
             string initfile = String.Empty;
             string emsg = "";
-            up = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            datafolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
             //Create vendor folder
-            up = Path.Combine(up, "Quaroro Software");
-            if (!Directory.Exists(up)) {
-                Directory.CreateDirectory(up);
+            datafolder = Path.Combine(datafolder, "Quaroro Software");
+            if (!Directory.Exists(datafolder)) {
+                Directory.CreateDirectory(datafolder);
             }
 
             //Create Message Assist folder
-            up = Path.Combine(up, "Message Assist");
-            if (!Directory.Exists(up)) {
-                Directory.CreateDirectory(up);
+            datafolder = Path.Combine(datafolder, "Message Assist");
+            if (!Directory.Exists(datafolder)) {
+                Directory.CreateDirectory(datafolder);
             }
 
             //Create articles folder
-            initfile = Path.Combine(up, "articles");
+            initfile = Path.Combine(datafolder, "articles");
             if (!Directory.Exists(initfile)) {
                 Directory.CreateDirectory(initfile);
             }
 
             //Create attachments folder
-            initfile = Path.Combine(up, "files");
+            initfile = Path.Combine(datafolder, "files");
             if (!Directory.Exists(initfile)) {
                 Directory.CreateDirectory(initfile);
             }
 
             //Create images folder
-            initfile = Path.Combine(up, "images");
+            initfile = Path.Combine(datafolder, "images");
             if (!Directory.Exists(initfile)) {
                 Directory.CreateDirectory(initfile);
             }
 
             //Copy the database template if no database exists yet
-            initfile = Path.Combine(up, "messageassist.db3");
+            initfile = Path.Combine(datafolder, "messageassist.db3");
             // The template database next to the DLL is copied only when no database exists, so
             // existing user data is never overwritten.
             if (!File.Exists(initfile)) {
@@ -1982,26 +1982,26 @@ namespace MessageAssist {
                 string dllfolder = f.Directory.FullName;
                 if (File.Exists(Path.Combine(dllfolder, "_messageassist.db3"))) {
                     try {
-                        File.Copy(Path.Combine(dllfolder, "_messageassist.db3"), Path.Combine(up, "messageassist.db3"), true);
+                        File.Copy(Path.Combine(dllfolder, "_messageassist.db3"), Path.Combine(datafolder, "messageassist.db3"), true);
                     }
                     catch (System.Exception pe) {
                         emsg = pe.Message;
-                        up = null;
+                        datafolder = null;
                     }
                 }
                 else {
                     emsg = "Cannot find the default database template in the install directory";
-                    up = null;
+                    datafolder = null;
                 }
             }
 
             //Check it exists
-            if (up == null) {
+            if (datafolder == null) {
                 System.Windows.Forms.MessageBox.Show("There was a problem configuring the Message Assist Database:\r\n\r\n" + emsg,
                    "Message Assist: Error", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            return up;
+            return datafolder;
         }
 
         /// <summary>
@@ -2045,7 +2045,7 @@ namespace MessageAssist {
             string[] name;
 
             delimiters1 = new char[] { ',' };
-            delimiters2 = new char[] { ' ', (char)9 };
+            delimiters2 = new char[] { ' ', '\t' };
 
             //First, see if it's name, last format
             if (text.Contains(",")) {
@@ -2514,6 +2514,5 @@ namespace MessageAssist {
         }
 
         private void AddinModule_OnRibbonLoaded(object sender, IRibbonUI ribbon) { }
-        #endregion
     }
 }

@@ -311,7 +311,7 @@ namespace MessageAssist
                 return;
 
             string name = Path.GetFileName(source);
-            string folder = Path.Combine(_addin.InstallDir, "files");
+            string folder = Path.Combine(_addin.DataFolder, "files");
             try
             {
                 Directory.CreateDirectory(folder);
@@ -358,7 +358,7 @@ namespace MessageAssist
                 return;
 
             string name = Path.GetFileName(source);
-            string folder = Path.Combine(_addin.InstallDir, "images");
+            string folder = Path.Combine(_addin.DataFolder, "images");
             string copy = Path.Combine(folder, uniquePrefix() + name);
             string thumb = Path.Combine(folder, Path.GetFileNameWithoutExtension(copy) + "_thumb.png");
             try

@@ -21,7 +21,7 @@ namespace MessageAssist {
                 return;
             }
 
-            string path = Path.Combine(Path.Combine(_addin.InstallDir, "articles"), p.EntryID + ".rtf");
+            string path = Path.Combine(Path.Combine(_addin.DataFolder, "articles"), p.EntryID + ".rtf");
             p.SaveAs(path, OlSaveAsType.olRTF);
 
             // The row is found by the article's EntryID; a new article gets a new row.
