@@ -97,7 +97,6 @@ namespace AddinExpress.MSO
 
     public class ADXOutlookAppEvents : Component
     {
-        private _Application _app;
         public ADXOutlookAppEvents(IContainer container) { container.Add(this); }
 
         public event EventHandler Startup, Quit;
@@ -116,7 +115,6 @@ namespace AddinExpress.MSO
 
         internal void Connect(_Application app)
         {
-            _app = app;
             app.NewInspectorEvent += OnNewInspector;
             app.InspectorActivateEvent += OnInspectorActivate;
             app.InspectorCloseEvent += OnInspectorClose;

@@ -263,10 +263,10 @@ namespace Microsoft.Office.Interop.Outlook
         public Items Items { get; private set; }
         internal OutlookStore Store { get { return _store; } }
 
-        public StorageItem GetStorage(string storeID, OlStorageIdentifierType storageIdentifierType)
+        public StorageItem GetStorage(string storageIdentifier, OlStorageIdentifierType storageIdentifierType)
         {
-            StorageItem s = _store.Storage.FirstOrDefault(x => x.Subject == storeID);
-            return s ?? new StorageItem(_store, storeID);
+            StorageItem s = _store.Storage.FirstOrDefault(x => x.Subject == storageIdentifier);
+            return s ?? new StorageItem(_store, storageIdentifier);
         }
 
         internal void RaiseItemRemove(object item) { ItemRemoveEvent?.Invoke(item); }

@@ -1,6 +1,6 @@
 // Stand-in for MyGeneration dOOdads (the SQLite flavour), which no package registry serves.
 // A small working replacement written only from the calls the add-in makes (its generated
-// entity classes, AddinModule and CtlPropsRead), over the real System.Data.SQLite package.
+// entity classes and the add-in code that loads and saves them), over the real System.Data.SQLite package.
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -470,10 +470,9 @@ namespace OutlookHost
             }
             else if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDownList || c is ListBox)
             {
-                ListControl lc = (ListControl)c;
-                object item = ((IEnumerable<object>)(c is ComboBox ? ((ComboBox)c).Items.Cast<object>() : ((ListBox)c).Items.Cast<object>())).First(o => o.ToString() == value);
+                object item = (c is ComboBox ? ((ComboBox)c).Items.Cast<object>() : ((ListBox)c).Items.Cast<object>()).First(o => o.ToString() == value);
                 if (c is ComboBox) ((ComboBox)c).SelectedItem = item; else ((ListBox)c).SelectedItem = item;
-                Raise(lc, dbl ? "OnDoubleClick" : "OnClick", EventArgs.Empty);
+                Raise(c, dbl ? "OnDoubleClick" : "OnClick", EventArgs.Empty);
             }
             else if (c is CheckBox)
                 ((CheckBox)c).Checked = value == null ? !((CheckBox)c).Checked : bool.Parse(value);
